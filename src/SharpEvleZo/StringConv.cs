@@ -1,0 +1,9 @@
+namespace SharpEvleZo
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class StringConv
+    {
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using zalvabexGfx;
+using SharpZalvabexGfx;
+using SharpValviNor;
+namespace SharpZalvabexGfx
+{
+	public class CameraGizmo : IDisposable
+	{
+		private unsafe zalvabexGfx.CameraGizmo* obj;
+
+		/// <summary>
+		/// The two native calls run in this order and only once, because the pointer is nulled
+		/// afterwards.
+		/// </summary>
+		private unsafe void _work()
+		{
+			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
+			if (ptr != null)
+			{
+				Module1.ddo(ptr);
+				Module1.ddn((void*)ptr);
+				obj = null;
+			}
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Ignored once the gizmo has been disposed.
+		/// </summary>
+		public unsafe void select([MarshalAs(UnmanagedType.U1)] bool flg)
+		{
+			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
+			if (ptr != null)
+			{
+				Module1.ddj(ptr, flg);
+			}
+			GC.KeepAlive(this);
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				_work();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

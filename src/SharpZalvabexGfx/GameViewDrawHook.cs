@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using evleZo;
+using SharpValviNor;
+using SharpZalvabexPhysics;
+namespace SharpZalvabexGfx
+{
+	public class GameViewDrawHook
+	{
+		public unsafe NativeGameViewDrawHook* native;
+
+		public virtual void gameviewHookDraw(InternalCommandBuffer icb, GameViewDrawHookPoint point)
+		{
+		}
+
+		/// <summary>
+		/// Native callback entry point. obj must be a GCHandle made from a GameViewDrawHook, or the
+		/// cast throws.
+		/// </summary>
+		public unsafe static void call(void* obj, zalvabexGfx.GameViewDrawCommandBuffer* icb, zalvabexGfx.GameViewDrawHookPoint point)
+		{
+			InternalCommandBuffer internalCommandBuffer;
+			IntPtr value = new IntPtr(obj);
+			GCHandle gCHandle = GCHandle.FromIntPtr(value);
+			GameViewDrawHook gameViewDrawHook = (GameViewDrawHook)gCHandle.Target;
+			internalCommandBuffer = new InternalCommandBuffer();
+			gameViewDrawHook.gameviewHookDraw(internalCommandBuffer, (GameViewDrawHookPoint)point);
+			// The commands recorded by the override are handed to the native buffer before the
+			// temporary managed buffer is disposed.
+			Module1.dhx(icb, Module1.ddy(internalCommandBuffer._obj));
+			if (internalCommandBuffer != null)
+			{
+				((IDisposable)internalCommandBuffer).Dispose();
+			}
+		}
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using SharpZalvabexGfx;
+namespace SharpZalvabexGfx
+{
+	/// <summary>
+	/// Non-owning view of a native scene node; it never frees the pointer, so the native tree must
+	/// outlive this wrapper.
+	/// </summary>
+	public class NodeInstance
+	{
+		public unsafe void* native;
+
+		public unsafe NodeInstance(void* ptr)
+		{
+			native = null;
+			native = ptr;
+		}
+
+		/// <summary>
+		/// Returns null at the root rather than wrapping a null pointer. Each call builds a new
+		/// wrapper, so two results for one node are not reference-equal.
+		/// </summary>
+		public unsafe NodeInstance getParent()
+		{
+			object obj;
+			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
+			zalvabexGfx.NodeInstance* ptr = Module1.dpj(node);
+			if (ptr == null)
+			{
+				obj = null;
+			}
+			else
+			{
+				// Keeps this object reachable until the native call has finished with its pointer.
+				GC.KeepAlive(this);
+				obj = (object)new NodeInstance((void*)ptr);
+			}
+			GC.KeepAlive(this);
+			return (NodeInstance)obj;
+		}
+
+		/// <summary>
+		/// Returns null when the node has no children; walk the rest of the children with
+		/// getNextSibling.
+		/// </summary>
+		public unsafe NodeInstance getFirstChild()
+		{
+			object obj;
+			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
+			zalvabexGfx.NodeInstance* ptr = Module1.dpi(node);
+			if (ptr == null)
+			{
+				obj = null;
+			}
+			else
+			{
+				GC.KeepAlive(this);
+				obj = (object)new NodeInstance((void*)ptr);
+			}
+			GC.KeepAlive(this);
+			return (NodeInstance)obj;
+		}
+
+		/// <summary>
+		/// Returns null after the last sibling, which is where a child walk ends.
+		/// </summary>
+		public unsafe NodeInstance getNextSibling()
+		{
+			object obj;
+			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
+			zalvabexGfx.NodeInstance* ptr = Module1.dph(node);
+			if (ptr == null)
+			{
+				obj = null;
+			}
+			else
+			{
+				GC.KeepAlive(this);
+				obj = (object)new NodeInstance((void*)ptr);
+			}
+			GC.KeepAlive(this);
+			return (NodeInstance)obj;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace SharpZalvabexGfx
+{
+	public class RefCapture
+	{
+		public RefCapture()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using SharpValviNor;
+namespace SharpZalvabexIO
+{
+	public class Peripheral
+	{
+		public Peripheral()
+		{
+		}
+	}
+}

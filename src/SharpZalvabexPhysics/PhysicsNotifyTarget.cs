@@ -1,0 +1,89 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using SharpZalvabexIO;
+using SharpValviNor;
+namespace SharpZalvabexPhysics
+{
+	public partial class PhysicsNotifyTarget : IDisposable
+	{
+		public unsafe NativePhysicsNotifyTarget* nativetgt;
+
+		public GCHandle handle;
+
+		/// <summary>
+		/// A GCHandle to this object is passed to native code, so the native side can call back
+		/// into the managed instance. That handle keeps the instance reachable until the handle is
+		/// freed.
+		/// </summary>
+		public unsafe PhysicsNotifyTarget()
+		{
+			GCHandle gcHandle = GCHandle.Alloc(this);
+			handle = gcHandle;
+			// The 16-byte allocation must match the size of the native target. If it fails,
+			// nativetgt stays null.
+			NativePhysicsNotifyTarget* ptr = (NativePhysicsNotifyTarget*)Module1.malloc(16uL);
+			try
+			{
+				if (ptr != null)
+				{
+					NativePhysicsNotifyTarget* created = Module1.ctx(ptr, handle);
+					nativetgt = created;
+				}
+				else
+				{
+					nativetgt = null;
+				}
+			}
+			catch
+			{
+				// If the native constructor throws, the raw memory is released through the unwind
+				// deleter before the exception is rethrown.
+				Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cuf), (void*)ptr);
+				throw;
+			}
+			GC.KeepAlive(this);
+		}
+
+		private void __dtor()
+		{
+		}
+
+		public virtual void onUpdate()
+		{
+		}
+
+		public virtual void onStartContact(PhysicsNotifyTarget other, Vector3 position, Vector3 normal)
+		{
+		}
+
+		public virtual void onContact(PhysicsNotifyTarget other, Vector3 position, Vector3 normal)
+		{
+		}
+
+		public virtual void onEndContact(PhysicsNotifyTarget other, Vector3 position, Vector3 normal)
+		{
+		}
+
+		public virtual void onDestroy()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// Native teardown runs only on the non-disposing path; an explicit Dispose(true) does
+			// nothing here.
+			if (!disposing)
+			{
+				__nativedtor();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Runtime.InteropServices;
+using zalvabexGfx;
+using SharpZalvabexGfx;
+using SharpValviNor;
+
+namespace SharpZalvabexPhysics
+{
+	/// <summary>
+	/// Wraps a native physics object and frees it only when ownptr is set. The constructor clears
+	/// ownptr, so wrapped pointers are borrowed.
+	/// </summary>
+	public class PhysicsObject : IDisposable
+	{
+		private unsafe zalvabexPhysics.PhysicsObject* obj;
+
+		private bool ownptr;
+
+		public unsafe PhysicsObject(zalvabexPhysics.PhysicsObject* o)
+		{
+			obj = null;
+			ownptr = false;
+			obj = o;
+		}
+
+		/// <summary>
+		/// The pointer is always cleared, even when it is not owned, so the wrapper cannot be used
+		/// after Dispose.
+		/// </summary>
+		private unsafe void _work()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null && ownptr)
+			{
+				Module1.ddf((GfxObject*)ptr);
+			}
+			obj = null;
+			GC.KeepAlive(this);
+		}
+
+		public unsafe void clearPhysics()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null)
+			{
+				Module1.dxw(ptr);
+			}
+			GC.KeepAlive(this);
+		}
+
+		public unsafe void setFellowId(int id)
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null)
+			{
+				Module1.dxx(ptr, id);
+			}
+			GC.KeepAlive(this);
+		}
+
+		public unsafe void resetRigidBodyPosition()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null)
+			{
+				Module1.duv(ptr);
+			}
+			GC.KeepAlive(this);
+		}
+
+		public void updateMatrix()
+		{
+		}
+
+		public unsafe void enable()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null)
+			{
+				Module1.dup(ptr);
+			}
+			GC.KeepAlive(this);
+		}
+
+		public unsafe void disable()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			if (ptr != null)
+			{
+				Module1.duo(ptr);
+			}
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Returns false, rather than failing, when there is no native object.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool isEnabled()
+		{
+			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			bool result;
+			if (ptr == null)
+			{
+				result = false;
+			}
+			else
+			{
+				bool enabled = Module1.dun(ptr);
+				GC.KeepAlive(this);
+				result = enabled;
+			}
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+				_work();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
