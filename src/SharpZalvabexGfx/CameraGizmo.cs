@@ -10,6 +10,15 @@ namespace SharpZalvabexGfx
 		private unsafe zalvabexGfx.CameraGizmo* obj;
 
 		/// <summary>
+		/// Creates the native gizmo, unselected.
+		/// </summary>
+		public unsafe CameraGizmo()
+		{
+			obj = Module1.zalvabexGfx_CameraGizmo_new();
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
 		/// The two native calls run in this order and only once, because the pointer is nulled
 		/// afterwards.
 		/// </summary>

@@ -7,7 +7,7 @@ using SharpValviNor;
 using SharpZalvabexPhysics;
 namespace SharpZalvabexGfx
 {
-	public class GameViewDrawHook
+	public partial class GameViewDrawHook
 	{
 		public unsafe NativeGameViewDrawHook* native;
 

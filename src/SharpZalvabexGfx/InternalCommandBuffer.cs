@@ -4,7 +4,7 @@ using SharpEvleZo;
 
 namespace SharpZalvabexGfx {
 unsafe
-public class InternalCommandBuffer : IDisposable {
+public partial class InternalCommandBuffer : IDisposable {
 	public zalvabexGfx.GameViewDrawCommandBuffer* _obj;
 	private void internalDispose() {
 

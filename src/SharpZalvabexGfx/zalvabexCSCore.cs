@@ -11,6 +11,14 @@ namespace SharpZalvabexGfx
 			this.obj = null;
 		}
 
+		/// <summary>
+		/// Wraps an engine shader; Release destroys it.
+		/// </summary>
+		public unsafe Shader(zalvabexGfx.Shader* shader)
+		{
+			this.obj = shader;
+		}
+
 		public unsafe void Release()
 		{
 			zalvabexGfx.Shader* obj = this.obj;
@@ -143,6 +151,25 @@ namespace SharpZalvabexGfx
 		public unsafe nativeDrawable* d;
 
 		public System.Runtime.InteropServices.GCHandle handle;
+
+		/// <summary>
+		/// The handle keeps this object reachable while the engine can call back into it; the
+		/// native drawable carries it. If the allocation fails, d stays null.
+		/// </summary>
+		public unsafe Drawable()
+		{
+			this.handle = System.Runtime.InteropServices.GCHandle.Alloc(this);
+			SharpZalvabexGfx.nativeDrawable* ptr = (SharpZalvabexGfx.nativeDrawable*)SharpZalvabexCore.NativeModule.@new((uint)sizeof(SharpZalvabexGfx.nativeDrawable));
+			if (ptr != null)
+			{
+				this.d = Module1.constructDrawable(ptr, this.handle);
+			}
+			else
+			{
+				this.d = null;
+			}
+			GC.KeepAlive(this);
+		}
 
 		public unsafe void Release()
 		{
@@ -352,6 +379,25 @@ namespace SharpZalvabexGfx
 		public unsafe nativeDrawInfoMod* native;
 
 		public System.Runtime.InteropServices.GCHandle handle;
+
+		/// <summary>
+		/// Same scheme as the Drawable constructor: the native modifier carries this object's
+		/// handle. If the allocation fails, native stays null.
+		/// </summary>
+		public unsafe DrawInfoMod()
+		{
+			this.handle = System.Runtime.InteropServices.GCHandle.Alloc(this);
+			SharpZalvabexGfx.nativeDrawInfoMod* ptr = (SharpZalvabexGfx.nativeDrawInfoMod*)SharpZalvabexCore.NativeModule.@new((uint)sizeof(SharpZalvabexGfx.nativeDrawInfoMod));
+			if (ptr != null)
+			{
+				this.native = Module1.constructDrawInfoMod(ptr, this.handle);
+			}
+			else
+			{
+				this.native = null;
+			}
+			GC.KeepAlive(this);
+		}
 
 		public virtual void modifyIt(SharpZalvabexGfx.DrawInfo info)
 		{
