@@ -521,7 +521,7 @@ namespace SharpZalvabexGfx
 
 		/// <summary>
 		/// With removeForce set, Module1.cae is called on the sub view's handle after detaching it,
-		/// as destroy does. The sub's managed wrapper is left assigned.
+		/// as destroy does, and the sub's wrapper is disposed, so its own destroy releases nothing.
 		/// </summary>
 		public unsafe void removeSubGameView(GameView sub, [MarshalAs(UnmanagedType.U1)] bool removeForce)
 		{
@@ -534,6 +534,7 @@ namespace SharpZalvabexGfx
 					if (removeForce)
 					{
 						Module1.cae(sub.obj.m_ptr);
+						sub.obj.Dispose();
 					}
 				}
 				GC.KeepAlive(this);

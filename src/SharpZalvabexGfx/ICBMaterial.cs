@@ -16,11 +16,12 @@ public class ICBMaterial : IDisposable {
 		GC.KeepAlive(this);
 	}
 	/// <summary>
-	/// Frees the uniform block without clearing the pointer, so Dispose must run only once.
+	/// Frees the uniform block and clears the pointer, so a second Dispose frees nothing.
 	/// </summary>
 	private unsafe void internalDispose() {
 
 		Module1.SharpZalvabexMemory_baseFree((void*)_materialUniform);
+		_materialUniform=null;
 		GC.KeepAlive(this);
 	}
 	protected virtual void Dispose(bool disposing) {

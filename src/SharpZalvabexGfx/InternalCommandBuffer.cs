@@ -8,8 +8,9 @@ public partial class InternalCommandBuffer : IDisposable {
 	public zalvabexGfx.GameViewDrawCommandBuffer* _obj;
 	private void internalDispose() {
 
-		// Deletes the native buffer without clearing _obj, so any later call uses a freed pointer.
+		// Deletes the native buffer and clears _obj, so a second Dispose deletes nothing.
 		Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_delete((void*)_obj);
+		_obj=null;
 		GC.KeepAlive(this);
 	}
 

@@ -25,12 +25,15 @@ public class Material : IDisposable {
 	}
 
 	/// <summary>
-	/// Drops the reference taken in the constructor, with no null check and no clearing of obj, so
-	/// disposing twice removes two references.
+	/// Drops the reference taken in the constructor once and clears obj, so disposing twice
+	/// removes one reference.
 	/// </summary>
 	private void internalDispose() {
 
-		Module1.zalvabexGfx_GfxObject_removeRef((zalvabexGfx.GfxObject*)obj);
+		if(obj!=null) {
+			Module1.zalvabexGfx_GfxObject_removeRef((zalvabexGfx.GfxObject*)obj);
+			obj=null;
+		}
 		GC.KeepAlive(this);
 	}
 

@@ -47,6 +47,7 @@ namespace SharpZalvabexPhysics
 
 		private void __dtor()
 		{
+			__nativedtor();
 		}
 
 		public virtual void onUpdate()
@@ -72,11 +73,14 @@ namespace SharpZalvabexPhysics
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Native teardown runs only on the non-disposing path; an explicit Dispose(true) does
-			// nothing here.
+			// An explicit Dispose(true) tears down through __dtor; the non-disposing path directly.
 			if (!disposing)
 			{
 				__nativedtor();
+			}
+			else
+			{
+				__dtor();
 			}
 		}
 

@@ -200,6 +200,7 @@ namespace SharpZalvabex.Tests
 			Assert.Equal(0, p->subViewCount);
 			Assert.Equal(views - 1, EngineHost.gameViewCount());
 			Assert.True(sub.getNativePtr() == null);
+			sub.setShadowMapScale(2f);
 			sub.Dispose();
 			parent.Dispose();
 			Assert.Equal(views - 2, EngineHost.gameViewCount());

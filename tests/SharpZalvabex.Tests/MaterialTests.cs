@@ -45,8 +45,8 @@ namespace SharpZalvabex.Tests
 			Assert.Equal(CULLTYPE.kCULL_FRONT, m.getCullType());
 			Assert.True(m.isEnableSetCastShadow());
 			Assert.True(m.getShader().obj == native->shader);
-			m.Dispose();
 			m.removeRef();
+			m.Dispose();
 		}
 
 		[Fact]
@@ -67,7 +67,7 @@ namespace SharpZalvabex.Tests
 			Assert.Equal(0, keep->sortIndex);
 			Assert.False(keep->drawOutline);
 			blend.obj = keep;
-			foreach (var m in new[] { opaque, blend }) { m.Dispose(); m.removeRef(); }
+			foreach (var m in new[] { opaque, blend }) { m.removeRef(); m.Dispose(); }
 		}
 
 		[Fact]
@@ -93,11 +93,11 @@ namespace SharpZalvabex.Tests
 			a.Dispose();
 			Assert.Equal(1, native->gfxObject.refCount);
 			var b = new Material(native);
-			b.addRef();
 			b.Dispose();
+			Assert.True(b.obj == null);
 			b.Dispose();
 			Assert.Equal(1, native->gfxObject.refCount);
-			b.removeRef();
+			Module1.zalvabexGfx_GfxObject_removeRef((N.GfxObject*)native);
 		}
 
 		[Fact]
@@ -128,8 +128,8 @@ namespace SharpZalvabex.Tests
 			mi.Dispose();
 			mi.Dispose();
 			Assert.Equal(2, native->gfxObject.refCount);
-			m.Dispose();
 			m.removeRef();
+			m.Dispose();
 		}
 
 		[Fact]

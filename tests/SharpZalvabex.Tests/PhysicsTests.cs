@@ -197,6 +197,9 @@ namespace SharpZalvabex.Tests
 
 			po.Dispose();
 			Assert.False(po.isEnabled());
+			target.Dispose();
+			Assert.False(target.handle.IsAllocated);
+			Assert.True(target.nativetgt == null);
 		}
 
 		[Fact]

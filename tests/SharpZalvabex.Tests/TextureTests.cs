@@ -123,6 +123,8 @@ namespace SharpZalvabex.Tests
 			dst.execBuffer(src.getCommandList());
 			dst.execBuffer(null);
 			src.Dispose();
+			Assert.True(src._obj == null);
+			src.Dispose();
 			Assert.Equal(new uint[] { 1, 2 }, Ops(dst.getCommandList()));
 			dst.execBuffer(dst.getCommandList());
 			Assert.Equal(new uint[] { 1, 2, 1, 2 }, Ops(dst.getCommandList()));
@@ -183,6 +185,8 @@ namespace SharpZalvabex.Tests
 			long before = Module1.baseMemoryInUse;
 			ICBMaterial mtl = new ICBMaterial();
 			Assert.Equal(before + 256, Module1.baseMemoryInUse);
+			mtl.Dispose();
+			Assert.True(mtl._materialUniform == null);
 			mtl.Dispose();
 			Assert.Equal(before, Module1.baseMemoryInUse);
 		}
