@@ -240,7 +240,7 @@ internal partial class Module1
 		return s_dataKeys + (flag ? 16 : 0);
 	}
 
-	internal static unsafe void dyb(evleZo.PerformanceMeter.DrawMode mode)
+	internal static unsafe void evleZo_PerformanceMeter_setDrawMode(evleZo.PerformanceMeter.DrawMode mode)
 	{
 		evleZo.PerformanceMeter.instance()->drawMode = mode;
 	}

@@ -231,7 +231,7 @@ namespace zalvabexGfx
 		public GfxObject gfxObject;
 
 		/// <summary>
-		/// Made and read by the physics area (dyq/dfk); released with the view.
+		/// Made by addPhysics and read by getPhysics in the physics area; released with the view.
 		/// </summary>
 		public zalvabexPhysics.PhysicsBase* physics;
 
@@ -332,7 +332,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the handle src into dst and counts a reference to the view.
 	/// </summary>
-	internal static unsafe void caf(std.cy* dst, std.cy* src)
+	internal static unsafe void copyGameViewHandle(std.cy* dst, std.cy* src)
 	{
 		dst->ptr = src->ptr;
 		if (dst->ptr != null)
@@ -344,7 +344,7 @@ internal partial class Module1
 	/// <summary>
 	/// Empties the handle, dropping its reference; the view goes with its last one.
 	/// </summary>
-	internal static unsafe void cae(std.cy* h)
+	internal static unsafe void releaseGameViewHandle(std.cy* h)
 	{
 		zalvabexGfx.GameView* view = h->ptr;
 		h->ptr = null;
@@ -355,9 +355,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// draw: counts the frame and calls the view's draw hooks.
+	/// Counts the frame and calls the view's draw hooks.
 	/// </summary>
-	internal static unsafe void dhv(zalvabexGfx.GameView* view, bool swapbuffer, float timeScale)
+	internal static unsafe void zalvabexGfx_GameView_draw(zalvabexGfx.GameView* view, bool swapbuffer, float timeScale)
 	{
 		view->framesDrawn++;
 		view->timeScale = timeScale;
@@ -368,7 +368,7 @@ internal partial class Module1
 		callGameViewDrawHooks(view);
 	}
 
-	internal static unsafe void dht(zalvabexGfx.GameView* view, bool swapbuffer)
+	internal static unsafe void zalvabexGfx_GameView_postDraw(zalvabexGfx.GameView* view, bool swapbuffer)
 	{
 		view->framesPostDrawn++;
 		if (swapbuffer)
@@ -377,12 +377,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dhi(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_enableCascadeVisualize(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.env.cascadeVisualize = flg;
 	}
 
-	internal static unsafe void dhg(zalvabexGfx.GameView* view, int x, int y, uint width, uint height)
+	internal static unsafe void zalvabexGfx_GameView_setViewport(zalvabexGfx.GameView* view, int x, int y, uint width, uint height)
 	{
 		view->settings.viewportX = x;
 		view->settings.viewportY = y;
@@ -390,28 +390,28 @@ internal partial class Module1
 		view->settings.viewportHeight = height;
 	}
 
-	internal static unsafe void dhf(zalvabexGfx.GameView* view, uint width, uint height)
+	internal static unsafe void zalvabexGfx_GameView_setViewportSize(zalvabexGfx.GameView* view, uint width, uint height)
 	{
 		view->settings.viewportSizeWidth = width;
 		view->settings.viewportSizeHeight = height;
 	}
 
-	internal static unsafe void dhe(zalvabexGfx.GameView* view, uint id)
+	internal static unsafe void zalvabexGfx_GameView_setDisplayID(zalvabexGfx.GameView* view, uint id)
 	{
 		view->settings.displayID = id;
 	}
 
-	internal static unsafe uint dwu(zalvabexGfx.GameView* view)
+	internal static unsafe uint zalvabexGfx_GameView_getDisplayID(zalvabexGfx.GameView* view)
 	{
 		return view->settings.displayID;
 	}
 
-	internal static unsafe void dfu(zalvabexGfx.GameView* view, zalvabexGfx.SpriteBatch* batch)
+	internal static unsafe void zalvabexGfx_GameView_setSpriteBatch(zalvabexGfx.GameView* view, zalvabexGfx.SpriteBatch* batch)
 	{
 		view->settings.spriteBatch = batch;
 	}
 
-	internal static unsafe void dfs(zalvabexGfx.GameView* view, float start, float depthDensity, float heightFallOff)
+	internal static unsafe void zalvabexGfx_GameView_setFogParam(zalvabexGfx.GameView* view, float start, float depthDensity, float heightFallOff)
 	{
 		view->settings.env.fogStart = start;
 		view->settings.env.fogDepthDensity = depthDensity;
@@ -419,59 +419,59 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// clearSettings: drops every recorded value; the camera goes back to identity.
+	/// Drops every recorded value; the camera goes back to identity.
 	/// </summary>
-	internal static unsafe void dyo(zalvabexGfx.GameView* view)
+	internal static unsafe void zalvabexGfx_GameView_clearSettings(zalvabexGfx.GameView* view)
 	{
 		view->settings = default(zalvabexGfx.GameViewSettings);
 		view->settings.cameraProj = Matrix4.identity();
 		view->settings.cameraView = Matrix4.identity();
 	}
 
-	internal static unsafe void dgj(zalvabexGfx.GameView* view, zalvabexGfx.Texture* tex)
+	internal static unsafe void zalvabexGfx_GameView_setReflectionMap(zalvabexGfx.GameView* view, zalvabexGfx.Texture* tex)
 	{
 		view->settings.env.reflectionMap = tex;
 	}
 
-	internal static unsafe void dgi(zalvabexGfx.GameView* view, _GUID mtl)
+	internal static unsafe void zalvabexGfx_GameView_setSkyBoxMaterial(zalvabexGfx.GameView* view, _GUID mtl)
 	{
 		view->settings.env.skyBoxMaterial = mtl;
 	}
 
-	internal static unsafe void dyr(zalvabexGfx.GameView* view)
+	internal static unsafe void zalvabexGfx_GameView_use2DGizmo(zalvabexGfx.GameView* view)
 	{
 		view->settings.use2DGizmo = true;
 	}
 
-	internal static unsafe void dge(zalvabexGfx.GameView* view, float value)
+	internal static unsafe void zalvabexGfx_GameView_setIBLIntensity(zalvabexGfx.GameView* view, float value)
 	{
 		view->settings.env.IBLIntensity = value;
 	}
 
-	internal static unsafe void dgc(zalvabexGfx.GameView* view, float value)
+	internal static unsafe void zalvabexGfx_GameView_setReflectionIntensity(zalvabexGfx.GameView* view, float value)
 	{
 		view->settings.env.reflectionIntensity = value;
 	}
 
-	internal static unsafe void dgd(zalvabexGfx.GameView* view, float value)
+	internal static unsafe void zalvabexGfx_GameView_setBillboardLightModulation(zalvabexGfx.GameView* view, float value)
 	{
 		view->settings.env.billboardLightModulation = value;
 	}
 
-	internal static unsafe void dws(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_setDistanceFadeEnable(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.env.distanceFadeEnable = flg;
 	}
 
-	internal static unsafe void dwt(zalvabexGfx.GameView* view, float v)
+	internal static unsafe void zalvabexGfx_GameView_setDistanceFadeStart(zalvabexGfx.GameView* view, float v)
 	{
 		view->settings.env.distanceFadeStart = v;
 	}
 
 	/// <summary>
-	/// addManipulator: gives the view its manipulator, once.
+	/// Gives the view its manipulator, once.
 	/// </summary>
-	internal static unsafe void dyp(zalvabexGfx.GameView* view)
+	internal static unsafe void zalvabexGfx_GameView_addManipulator(zalvabexGfx.GameView* view)
 	{
 		if (view->manipulator == null)
 		{
@@ -479,56 +479,56 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe zalvabexGfx.Manipulator* dfj(zalvabexGfx.GameView* view)
+	internal static unsafe zalvabexGfx.Manipulator* zalvabexGfx_GameView_getManipulator(zalvabexGfx.GameView* view)
 	{
 		return view->manipulator;
 	}
 
-	internal static unsafe void dyn(zalvabexGfx.GameView* view)
+	internal static unsafe void zalvabexGfx_GameView_setMainGameView(zalvabexGfx.GameView* view)
 	{
 		zalvabexGfx.GameViewSystem.instance()->mainGameView = view;
 	}
 
-	internal static unsafe void dff(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_set3DGizmoDrawEnabled(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.gizmo3DDrawEnabled = flg;
 	}
 
-	internal static unsafe void dwr(zalvabexGfx.GameView* view, zalvabexGfx.ModelBoundSphereDrawType type)
+	internal static unsafe void zalvabexGfx_GameView_setModelBoundSphereDrawType(zalvabexGfx.GameView* view, zalvabexGfx.ModelBoundSphereDrawType type)
 	{
 		view->settings.modelBoundSphereDrawType = type;
 	}
 
-	internal static unsafe void dfe(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_setSelectionDrawEnabled(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.selectionDrawEnabled = flg;
 	}
 
-	internal static unsafe void dfd(zalvabexGfx.GameView* view, int flag)
+	internal static unsafe void zalvabexGfx_GameView_setPhysicsDebugDrawEnabled(zalvabexGfx.GameView* view, int flag)
 	{
 		view->settings.physicsDebugDraw = flag;
 	}
 
-	internal static unsafe void dfc(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_setPhysicsDebugDrawContactPoints(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.physicsDebugDrawContactPoints = flg;
 	}
 
-	internal static unsafe void dfb(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_setPhysicsDebugDrawConstraints(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.physicsDebugDrawConstraints = flg;
 	}
 
-	internal static unsafe void dfa(zalvabexGfx.GameView* view, bool flag)
+	internal static unsafe void zalvabexGfx_GameView_setPhysicsProcessEnabled(zalvabexGfx.GameView* view, bool flag)
 	{
 		view->settings.physicsProcessEnabled = flag;
 	}
 
 	/// <summary>
-	/// viewVolumeCheck: the sphere against the six planes of the recorded camera's frustum. Points
-	/// are column vectors (clip = proj * view * p) and the clip volume is -w..w on every axis.
+	/// Tests the sphere against the six planes of the recorded camera's frustum. Points are column
+	/// vectors (clip = proj * view * p) and the clip volume is -w..w on every axis.
 	/// </summary>
-	internal static unsafe bool dez(zalvabexGfx.GameView* view, float x, float y, float z, float radius)
+	internal static unsafe bool zalvabexGfx_GameView_viewVolumeCheck(zalvabexGfx.GameView* view, float x, float y, float z, float radius)
 	{
 		float* p = (float*)&view->settings.cameraProj;
 		float* v = (float*)&view->settings.cameraView;
@@ -558,9 +558,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// addSubGameView: the view keeps the sub and a reference to it.
+	/// The view keeps the sub and a reference to it.
 	/// </summary>
-	internal static unsafe void dey(zalvabexGfx.GameView* view, std.cy* sub)
+	internal static unsafe void zalvabexGfx_GameView_addSubGameView(zalvabexGfx.GameView* view, std.cy* sub)
 	{
 		if (view->subViewCount == view->subViewCapacity)
 		{
@@ -572,9 +572,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// removeSubGameView: takes the sub out of the list and drops the view's reference to it.
+	/// Takes the sub out of the list and drops the view's reference to it.
 	/// </summary>
-	internal static unsafe void dew(zalvabexGfx.GameView* view, std.cy* sub)
+	internal static unsafe void zalvabexGfx_GameView_removeSubGameView(zalvabexGfx.GameView* view, std.cy* sub)
 	{
 		for (int i = 0; i < view->subViewCount; i++)
 		{
@@ -587,35 +587,35 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dex(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_enableAsSubGameView(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->asSubGameView = flg;
 	}
 
 	/// <summary>
-	/// copyBaseRenderingEnviroment: takes the source view's rendering environment.
+	/// Takes the source view's rendering environment.
 	/// </summary>
-	internal static unsafe void des(zalvabexGfx.GameView* view, zalvabexGfx.GameView* src)
+	internal static unsafe void zalvabexGfx_GameView_copyBaseRenderingEnviroment(zalvabexGfx.GameView* view, zalvabexGfx.GameView* src)
 	{
 		view->settings.env = src->settings.env;
 	}
 
-	internal static unsafe void deq(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_enableDynamicResolution(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.dynamicResolution = flg;
 	}
 
-	internal static unsafe void dep(zalvabexGfx.GameView* view, float s)
+	internal static unsafe void zalvabexGfx_GameView_setShadowMapScale(zalvabexGfx.GameView* view, float s)
 	{
 		view->settings.env.shadowMapScale = s;
 	}
 
-	internal static unsafe void dfq(zalvabexGfx.GameView* view, bool flg)
+	internal static unsafe void zalvabexGfx_GameView_usetDeferredLighting(zalvabexGfx.GameView* view, bool flg)
 	{
 		view->settings.env.deferredLighting = flg;
 	}
 
-	internal static unsafe void dys(zalvabexGfx.GameView* view, float r, float g, float b, float a)
+	internal static unsafe void zalvabexGfx_GameView_setHiddenStencilColor(zalvabexGfx.GameView* view, float r, float g, float b, float a)
 	{
 		view->settings.env.hiddenStencilColor.r = r;
 		view->settings.env.hiddenStencilColor.g = g;
@@ -623,19 +623,19 @@ internal partial class Module1
 		view->settings.env.hiddenStencilColor.a = a;
 	}
 
-	internal static unsafe void dfh(int w, int h)
+	internal static unsafe void zalvabexGfx_GameView_setMaximumResolution(int w, int h)
 	{
 		zalvabexGfx.GameViewSystem* system = zalvabexGfx.GameViewSystem.instance();
 		system->maximumWidth = w;
 		system->maximumHeight = h;
 	}
 
-	internal static unsafe void dyc()
+	internal static unsafe void zalvabexGfx_GameView_useAsyncCommandExec()
 	{
 		zalvabexGfx.GameViewSystem.instance()->asyncCommandExec = true;
 	}
 
-	internal static unsafe void deo(bool flg)
+	internal static unsafe void zalvabexGfx_GameView_globalEnablePostFX(bool flg)
 	{
 		zalvabexGfx.GameViewSystem.instance()->postFXEnabled = flg;
 	}
@@ -830,7 +830,7 @@ namespace SharpZalvabexCore
 
 		public static void releaseGameView(std.cy* h)
 		{
-			Module1.cae(h);
+			Module1.releaseGameViewHandle(h);
 			NativeMemory.Free(h);
 		}
 

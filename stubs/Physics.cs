@@ -327,9 +327,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// GameView::addPhysics: gives the view its world, once.
+	/// Gives the view its world, once.
 	/// </summary>
-	internal static unsafe void dyq(zalvabexGfx.GameView* view)
+	internal static unsafe void zalvabexGfx_GameView_addPhysics(zalvabexGfx.GameView* view)
 	{
 		if (view->physics == null)
 		{
@@ -337,7 +337,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe zalvabexPhysics.PhysicsBase* dfk(zalvabexGfx.GameView* view)
+	internal static unsafe zalvabexPhysics.PhysicsBase* zalvabexGfx_GameView_getPhysics(zalvabexGfx.GameView* view)
 	{
 		return view->physics;
 	}

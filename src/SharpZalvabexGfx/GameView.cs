@@ -20,9 +20,9 @@ namespace SharpZalvabexGfx
 			contextSaved = new GameView.settings();
 			cw _rhs = new cw();
 			obj = _rhs;
-			// Module1.caf binds the native pointer into the fresh wrapper's handle. From here on,
-			// every member reaches native code through obj.
-			Module1.caf(_rhs.m_ptr, ptr);
+			// Module1.copyGameViewHandle binds the native pointer into the fresh wrapper's handle.
+			// From here on, every member reaches native code through obj.
+			Module1.copyGameViewHandle(_rhs.m_ptr, ptr);
 			owning = false;
 			// GC.KeepAlive appears after native calls throughout the class. It keeps this instance
 			// reachable until the native call has returned.
@@ -37,7 +37,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.cae(obj.m_ptr);
+				Module1.releaseGameViewHandle(obj.m_ptr);
 				IDisposable disposable = obj as IDisposable;
 				if (disposable != null)
 				{
@@ -79,7 +79,7 @@ namespace SharpZalvabexGfx
 			{
 				if (obj)
 				{
-					Module1.dhv(obj.op_MemberSelection(), swapbuffer, timeScale);
+					Module1.zalvabexGfx_GameView_draw(obj.op_MemberSelection(), swapbuffer, timeScale);
 				}
 				GC.KeepAlive(this);
 			}
@@ -89,7 +89,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dht(obj.op_MemberSelection(), swapbuffer);
+				Module1.zalvabexGfx_GameView_postDraw(obj.op_MemberSelection(), swapbuffer);
 			}
 			GC.KeepAlive(this);
 		}
@@ -100,7 +100,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setEnableCascadeViusalize = true;
 				context._enableCascadeVisualize = flg;
-				Module1.dhi(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableCascadeVisualize(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -120,7 +120,7 @@ namespace SharpZalvabexGfx
 				context._viewportHeight = height;
 				// Width and height are cast from int to uint, so -1 reaches native code as
 				// 4294967295.
-				Module1.dhg(obj.op_MemberSelection(), x, y, (uint)width, (uint)height);
+				Module1.zalvabexGfx_GameView_setViewport(obj.op_MemberSelection(), x, y, (uint)width, (uint)height);
 			}
 			GC.KeepAlive(this);
 		}
@@ -132,7 +132,7 @@ namespace SharpZalvabexGfx
 				context._setViewportSize = true;
 				context._viewportSizeWidth = width;
 				context._viewportSizeHeight = height;
-				Module1.dhf(obj.op_MemberSelection(), (uint)width, (uint)height);
+				Module1.zalvabexGfx_GameView_setViewportSize(obj.op_MemberSelection(), (uint)width, (uint)height);
 			}
 			GC.KeepAlive(this);
 		}
@@ -159,7 +159,7 @@ namespace SharpZalvabexGfx
 			uint id;
 			if (obj)
 			{
-				id = Module1.dwu(obj.op_MemberSelection());
+				id = Module1.zalvabexGfx_GameView_getDisplayID(obj.op_MemberSelection());
 			}
 			else
 			{
@@ -175,7 +175,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDisplayID = true;
 				context._displayID = id;
-				Module1.dhe(obj.op_MemberSelection(), id);
+				Module1.zalvabexGfx_GameView_setDisplayID(obj.op_MemberSelection(), id);
 			}
 			GC.KeepAlive(this);
 		}
@@ -196,11 +196,11 @@ namespace SharpZalvabexGfx
 				context._spriteBatch = s;
 				if (s != null)
 				{
-					Module1.dfu(obj.op_MemberSelection(), s.obj);
+					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.op_MemberSelection(), s.obj);
 				}
 				else
 				{
-					Module1.dfu(obj.op_MemberSelection(), null);
+					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.op_MemberSelection(), null);
 				}
 				GC.KeepAlive(this);
 			}
@@ -214,7 +214,7 @@ namespace SharpZalvabexGfx
 				context._fogParamStart = start;
 				context._fogParamDepthDensity = depthDensity;
 				context._fogParamHeightFallOff = heightFallOff;
-				Module1.dfs(obj.op_MemberSelection(), start, depthDensity, heightFallOff);
+				Module1.zalvabexGfx_GameView_setFogParam(obj.op_MemberSelection(), start, depthDensity, heightFallOff);
 			}
 			GC.KeepAlive(this);
 		}
@@ -223,7 +223,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dyo(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_clearSettings(obj.op_MemberSelection());
 			}
 			GC.KeepAlive(this);
 		}
@@ -247,7 +247,7 @@ namespace SharpZalvabexGfx
 				{
 					nativeTex = null;
 				}
-				Module1.dgj(obj.op_MemberSelection(), nativeTex);
+				Module1.zalvabexGfx_GameView_setReflectionMap(obj.op_MemberSelection(), nativeTex);
 			}
 			GC.KeepAlive(this);
 		}
@@ -260,7 +260,7 @@ namespace SharpZalvabexGfx
 				context._skyBoxMaterial = mtl;
 				// The managed Guid is converted with Module1.buv before the native call.
 				_GUID nativeGuid = Module1.buv(mtl);
-				Module1.dgi(obj.op_MemberSelection(), nativeGuid);
+				Module1.zalvabexGfx_GameView_setSkyBoxMaterial(obj.op_MemberSelection(), nativeGuid);
 			}
 			GC.KeepAlive(this);
 		}
@@ -269,7 +269,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dyr(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_use2DGizmo(obj.op_MemberSelection());
 			}
 			GC.KeepAlive(this);
 		}
@@ -280,7 +280,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setIBLIntensity = true;
 				context._IBLIntensity = value;
-				Module1.dge(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setIBLIntensity(obj.op_MemberSelection(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -291,7 +291,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setReflectionIntensity = true;
 				context._reflectionIntensity = value;
-				Module1.dgc(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setReflectionIntensity(obj.op_MemberSelection(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -302,7 +302,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setBillboardLightModulation = true;
 				context._billboardLightModulation = value;
-				Module1.dgd(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setBillboardLightModulation(obj.op_MemberSelection(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -315,7 +315,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dws(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setDistanceFadeEnable(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -324,7 +324,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dwt(obj.op_MemberSelection(), v);
+				Module1.zalvabexGfx_GameView_setDistanceFadeStart(obj.op_MemberSelection(), v);
 			}
 			GC.KeepAlive(this);
 		}
@@ -333,7 +333,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dyq(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_addPhysics(obj.op_MemberSelection());
 			}
 			GC.KeepAlive(this);
 		}
@@ -348,7 +348,7 @@ namespace SharpZalvabexGfx
 			{
 				return null;
 			}
-			zalvabexPhysics.PhysicsBase* physics = Module1.dfk(obj.op_MemberSelection());
+			zalvabexPhysics.PhysicsBase* physics = Module1.zalvabexGfx_GameView_getPhysics(obj.op_MemberSelection());
 			if (physics == null)
 			{
 				GC.KeepAlive(this);
@@ -362,21 +362,21 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dyp(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_addManipulator(obj.op_MemberSelection());
 			}
 			GC.KeepAlive(this);
 		}
 
 		/// <summary>
-		/// Module1.dfj is called twice, once for the null test and once for the value. A new
-		/// Manipulator wrapper is built on each successful call.
+		/// Module1.zalvabexGfx_GameView_getManipulator is called twice, once for the null test and
+		/// once for the value. A new Manipulator wrapper is built on each successful call.
 		/// </summary>
 		public unsafe Manipulator getManipulator()
 		{
 			Manipulator manipulator;
-			if (obj && Module1.dfj(obj.op_MemberSelection()) != null)
+			if (obj && Module1.zalvabexGfx_GameView_getManipulator(obj.op_MemberSelection()) != null)
 			{
-				manipulator = new Manipulator(Module1.dfj(obj.op_MemberSelection()));
+				manipulator = new Manipulator(Module1.zalvabexGfx_GameView_getManipulator(obj.op_MemberSelection()));
 			}
 			else
 			{
@@ -390,7 +390,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dyn(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_setMainGameView(obj.op_MemberSelection());
 			}
 			GC.KeepAlive(this);
 		}
@@ -399,7 +399,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dff(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_set3DGizmoDrawEnabled(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -411,7 +411,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dwr(obj.op_MemberSelection(), (zalvabexGfx.ModelBoundSphereDrawType)flg);
+				Module1.zalvabexGfx_GameView_setModelBoundSphereDrawType(obj.op_MemberSelection(), (zalvabexGfx.ModelBoundSphereDrawType)flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -420,7 +420,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dfe(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setSelectionDrawEnabled(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -432,7 +432,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dfd(obj.op_MemberSelection(), flag);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawEnabled(obj.op_MemberSelection(), flag);
 			}
 			GC.KeepAlive(this);
 		}
@@ -441,7 +441,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dfc(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawContactPoints(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -450,7 +450,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dfb(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawConstraints(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -459,7 +459,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dfa(obj.op_MemberSelection(), flag);
+				Module1.zalvabexGfx_GameView_setPhysicsProcessEnabled(obj.op_MemberSelection(), flag);
 			}
 			GC.KeepAlive(this);
 		}
@@ -474,7 +474,7 @@ namespace SharpZalvabexGfx
 			bool inside;
 			if (obj)
 			{
-				inside = Module1.dez(obj.op_MemberSelection(), x, y, z, radius);
+				inside = Module1.zalvabexGfx_GameView_viewVolumeCheck(obj.op_MemberSelection(), x, y, z, radius);
 			}
 			else
 			{
@@ -495,7 +495,7 @@ namespace SharpZalvabexGfx
 				if (obj)
 				{
 					std.cy* subPtr = sub.obj.m_ptr;
-					Module1.dey(obj.op_MemberSelection(), subPtr);
+					Module1.zalvabexGfx_GameView_addSubGameView(obj.op_MemberSelection(), subPtr);
 				}
 				GC.KeepAlive(this);
 			}
@@ -505,7 +505,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dex(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableAsSubGameView(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -520,8 +520,9 @@ namespace SharpZalvabexGfx
 		}
 
 		/// <summary>
-		/// With removeForce set, Module1.cae is called on the sub view's handle after detaching it,
-		/// as destroy does, and the sub's wrapper is disposed, so its own destroy releases nothing.
+		/// With removeForce set, Module1.releaseGameViewHandle is called on the sub view's handle
+		/// after detaching it, as destroy does, and the sub's wrapper is disposed, so its own destroy
+		/// releases nothing.
 		/// </summary>
 		public unsafe void removeSubGameView(GameView sub, [MarshalAs(UnmanagedType.U1)] bool removeForce)
 		{
@@ -530,10 +531,10 @@ namespace SharpZalvabexGfx
 				if (obj)
 				{
 					std.cy* subPtr = sub.obj.m_ptr;
-					Module1.dew(obj.op_MemberSelection(), subPtr);
+					Module1.zalvabexGfx_GameView_removeSubGameView(obj.op_MemberSelection(), subPtr);
 					if (removeForce)
 					{
-						Module1.cae(sub.obj.m_ptr);
+						Module1.releaseGameViewHandle(sub.obj.m_ptr);
 						sub.obj.Dispose();
 					}
 				}
@@ -550,7 +551,7 @@ namespace SharpZalvabexGfx
 			if (obj && src != null && src.obj)
 			{
 				zalvabexGfx.GameView* srcPtr = *(zalvabexGfx.GameView**)src.obj.m_ptr;
-				Module1.des(obj.op_MemberSelection(), srcPtr);
+				Module1.zalvabexGfx_GameView_copyBaseRenderingEnviroment(obj.op_MemberSelection(), srcPtr);
 				GC.KeepAlive(this);
 			}
 		}
@@ -559,7 +560,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.deq(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableDynamicResolution(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -570,7 +571,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setShadowMapScale = true;
 				context._shadowMapScale = s;
-				Module1.dep(obj.op_MemberSelection(), s);
+				Module1.zalvabexGfx_GameView_setShadowMapScale(obj.op_MemberSelection(), s);
 			}
 			GC.KeepAlive(this);
 		}
@@ -581,7 +582,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setUsetDeferredLighting = true;
 				context._usetDeferredLighting = flg;
-				Module1.dfq(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_usetDeferredLighting(obj.op_MemberSelection(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -599,7 +600,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.dys(obj.op_MemberSelection(), r, g, b, a);
+				Module1.zalvabexGfx_GameView_setHiddenStencilColor(obj.op_MemberSelection(), r, g, b, a);
 			}
 			GC.KeepAlive(this);
 		}
@@ -610,22 +611,22 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public static void setMaximumResolution(int w, int h)
 		{
-			Module1.dfh(w, h);
+			Module1.zalvabexGfx_GameView_setMaximumResolution(w, h);
 		}
 
 		public static void useAsyncCommandExec()
 		{
-			Module1.dyc();
+			Module1.zalvabexGfx_GameView_useAsyncCommandExec();
 		}
 
 		public static void globalEnablePostFX([MarshalAs(UnmanagedType.U1)] bool flg)
 		{
-			Module1.deo(flg);
+			Module1.zalvabexGfx_GameView_globalEnablePostFX(flg);
 		}
 
 		public static void setPerformanceMeterDrawMode(int mode)
 		{
-			Module1.dyb((evleZo.PerformanceMeter.DrawMode)mode);
+			Module1.evleZo_PerformanceMeter_setDrawMode((evleZo.PerformanceMeter.DrawMode)mode);
 		}
 
 		/// <summary>
