@@ -26,10 +26,7 @@ internal partial class Module1
 		return gizmo;
 	}
 
-	/// <summary>
-	/// select
-	/// </summary>
-	internal static unsafe void ddj(zalvabexGfx.CameraGizmo* gizmo, bool flg)
+	internal static unsafe void zalvabexGfx_CameraGizmo_select(zalvabexGfx.CameraGizmo* gizmo, bool flg)
 	{
 		gizmo->selected = flg;
 	}
@@ -37,7 +34,7 @@ internal partial class Module1
 	/// <summary>
 	/// The destructor: the gizmo is deselected and no longer counted.
 	/// </summary>
-	internal static unsafe void ddo(zalvabexGfx.CameraGizmo* gizmo)
+	internal static unsafe void zalvabexGfx_CameraGizmo_dtor(zalvabexGfx.CameraGizmo* gizmo)
 	{
 		gizmo->selected = false;
 		zalvabexGfx.CameraGizmo.liveCount--;
@@ -46,7 +43,7 @@ internal partial class Module1
 	/// <summary>
 	/// operator delete of the gizmo.
 	/// </summary>
-	internal static unsafe void ddn(void* gizmo)
+	internal static unsafe void zalvabexGfx_CameraGizmo_delete(void* gizmo)
 	{
 		NativeMemory.Free(gizmo);
 	}

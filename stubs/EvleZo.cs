@@ -248,7 +248,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the block the range's first field points at and clears the range.
 	/// </summary>
-	internal static unsafe void dmi(evleZo.CharArrayRange* range)
+	internal static unsafe void evleZo_CharArrayRange_cleanup(evleZo.CharArrayRange* range)
 	{
 		NativeMemory.Free(*(void**)range);
 		NativeMemory.Clear(range, (nuint)sizeof(evleZo.CharArrayRange));

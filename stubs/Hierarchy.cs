@@ -40,29 +40,29 @@ namespace zalvabexGfx
 
 internal partial class Module1
 {
-	internal static unsafe evleZo.Hierarchy* dqj(evleZo.Hierarchy* node)
+	internal static unsafe evleZo.Hierarchy* evleZo_Hierarchy_getFirstChild(evleZo.Hierarchy* node)
 	{
 		return node->firstChild;
 	}
 
-	internal static unsafe evleZo.Hierarchy* dqi(evleZo.Hierarchy* node)
+	internal static unsafe evleZo.Hierarchy* evleZo_Hierarchy_getNextSibling(evleZo.Hierarchy* node)
 	{
 		return node->nextSibling;
 	}
 
-	internal static unsafe zalvabexGfx.NodeInstance* dpj(zalvabexGfx.NodeInstance* node)
+	internal static unsafe zalvabexGfx.NodeInstance* zalvabexGfx_NodeInstance_getParent(zalvabexGfx.NodeInstance* node)
 	{
 		return (zalvabexGfx.NodeInstance*)node->hierarchy.parent;
 	}
 
-	internal static unsafe zalvabexGfx.NodeInstance* dpi(zalvabexGfx.NodeInstance* node)
+	internal static unsafe zalvabexGfx.NodeInstance* zalvabexGfx_NodeInstance_getFirstChild(zalvabexGfx.NodeInstance* node)
 	{
-		return (zalvabexGfx.NodeInstance*)dqj(&node->hierarchy);
+		return (zalvabexGfx.NodeInstance*)evleZo_Hierarchy_getFirstChild(&node->hierarchy);
 	}
 
-	internal static unsafe zalvabexGfx.NodeInstance* dph(zalvabexGfx.NodeInstance* node)
+	internal static unsafe zalvabexGfx.NodeInstance* zalvabexGfx_NodeInstance_getNextSibling(zalvabexGfx.NodeInstance* node)
 	{
-		return (zalvabexGfx.NodeInstance*)dqi(&node->hierarchy);
+		return (zalvabexGfx.NodeInstance*)evleZo_Hierarchy_getNextSibling(&node->hierarchy);
 	}
 }
 

@@ -271,7 +271,7 @@ internal partial class Module1
 	/// The code table the host set for the flag (null before one is set); its count goes through
 	/// refCodeCnt. The engine keeps the table.
 	/// </summary>
-	internal static unsafe byte* dqv(bool flag, int* refCodeCnt)
+	internal static unsafe byte* getCodes(bool flag, int* refCodeCnt)
 	{
 		int slot = flag ? 1 : 0;
 		*refCodeCnt = zalvabexIO.CodeTables.counts[slot];

@@ -90,7 +90,7 @@ namespace zalvabexPhysics
 
 		public static void teardown(zalvabexGfx.GfxObject* obj)
 		{
-			Module1.dxw((PhysicsObject*)obj);
+			Module1.zalvabexPhysics_PhysicsObject_clearPhysics((PhysicsObject*)obj);
 		}
 	}
 
@@ -342,30 +342,30 @@ internal partial class Module1
 		return view->physics;
 	}
 
-	internal static unsafe zalvabexPhysics.PhysicsBase* dui(zalvabexPhysics.PhysicsNode* node)
+	internal static unsafe zalvabexPhysics.PhysicsBase* zalvabexPhysics_PhysicsNode_getPhysicsBase(zalvabexPhysics.PhysicsNode* node)
 	{
 		return node->world;
 	}
 
-	internal static unsafe void duk(zalvabexPhysics.PhysicsNode* node, zalvabexPhysics.PhysicsNotifyTarget* target)
+	internal static unsafe void zalvabexPhysics_PhysicsNode_setNotifyTarget(zalvabexPhysics.PhysicsNode* node, zalvabexPhysics.PhysicsNotifyTarget* target)
 	{
 		node->target = target;
 	}
 
-	internal static unsafe void duj(zalvabexPhysics.PhysicsNode* node, int id)
+	internal static unsafe void zalvabexPhysics_PhysicsNode_setFellowId(zalvabexPhysics.PhysicsNode* node, int id)
 	{
 		node->fellowId = id;
 	}
 
-	internal static unsafe void dwy(zalvabexPhysics.PhysicsNode* node, bool f)
+	internal static unsafe void zalvabexPhysics_PhysicsNode_setIgnoreFromRaycast(zalvabexPhysics.PhysicsNode* node, bool f)
 	{
 		node->ignoreRaycast = f ? (byte)1 : (byte)0;
 	}
 
 	/// <summary>
-	/// PhysicsObject::clearPhysics: the object's body leaves the world.
+	/// The object's body leaves the world.
 	/// </summary>
-	internal static unsafe void dxw(zalvabexPhysics.PhysicsObject* obj)
+	internal static unsafe void zalvabexPhysics_PhysicsObject_clearPhysics(zalvabexPhysics.PhysicsObject* obj)
 	{
 		if (obj->node != null)
 		{
@@ -373,7 +373,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxx(zalvabexPhysics.PhysicsObject* obj, int id)
+	internal static unsafe void zalvabexPhysics_PhysicsObject_setFellowId(zalvabexPhysics.PhysicsObject* obj, int id)
 	{
 		if (obj->node != null)
 		{
@@ -382,9 +382,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// PhysicsObject::resetRigidBodyPosition: the body goes back to where it was added.
+	/// The body goes back to where it was added.
 	/// </summary>
-	internal static unsafe void duv(zalvabexPhysics.PhysicsObject* obj)
+	internal static unsafe void zalvabexPhysics_PhysicsObject_resetRigidBodyPosition(zalvabexPhysics.PhysicsObject* obj)
 	{
 		if (obj->node != null)
 		{
@@ -392,17 +392,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dup(zalvabexPhysics.PhysicsObject* obj)
+	internal static unsafe void zalvabexPhysics_PhysicsObject_enable(zalvabexPhysics.PhysicsObject* obj)
 	{
 		obj->enabled = 1;
 	}
 
-	internal static unsafe void duo(zalvabexPhysics.PhysicsObject* obj)
+	internal static unsafe void zalvabexPhysics_PhysicsObject_disable(zalvabexPhysics.PhysicsObject* obj)
 	{
 		obj->enabled = 0;
 	}
 
-	internal static unsafe bool dun(zalvabexPhysics.PhysicsObject* obj)
+	internal static unsafe bool zalvabexPhysics_PhysicsObject_isEnabled(zalvabexPhysics.PhysicsObject* obj)
 	{
 		return obj->enabled != 0;
 	}

@@ -16,7 +16,7 @@ namespace SharpZalvabexGfx
             Guid guid
         )
         {
-            _GUID nativeGuid = Module1.buv(guid);
+            _GUID nativeGuid = Module1.toNativeGuid(guid);
             this.obj = (zalvabexGfx.Primitive*)Module1.zalvabexGfx_BillboardChr_new(resolution, topView, withPhysics, nativeGuid);
             GC.KeepAlive(this);
         }

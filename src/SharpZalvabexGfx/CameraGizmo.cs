@@ -27,8 +27,8 @@ namespace SharpZalvabexGfx
 			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
 			if (ptr != null)
 			{
-				Module1.ddo(ptr);
-				Module1.ddn((void*)ptr);
+				Module1.zalvabexGfx_CameraGizmo_dtor(ptr);
+				Module1.zalvabexGfx_CameraGizmo_delete((void*)ptr);
 				obj = null;
 			}
 			GC.KeepAlive(this);
@@ -42,7 +42,7 @@ namespace SharpZalvabexGfx
 			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
 			if (ptr != null)
 			{
-				Module1.ddj(ptr, flg);
+				Module1.zalvabexGfx_CameraGizmo_select(ptr, flg);
 			}
 			GC.KeepAlive(this);
 		}

@@ -220,7 +220,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setLutMap = true;
 				context._lutMap = lut;
-				_GUID nativeGuid = Module1.buv(lut);
+				_GUID nativeGuid = Module1.toNativeGuid(lut);
 				Module1.zalvabexGfx_GameView_setLutMap(obj.op_MemberSelection(), nativeGuid);
 			}
 			GC.KeepAlive(this);

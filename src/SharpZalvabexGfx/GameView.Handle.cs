@@ -57,7 +57,7 @@ internal partial class Module1
 	/// <summary>
 	/// Managed Guid to the native GUID; Guid's byte form is the GUID layout in little-endian order.
 	/// </summary>
-	internal static unsafe _GUID buv(Guid guid)
+	internal static unsafe _GUID toNativeGuid(Guid guid)
 	{
 		_GUID result;
 		guid.TryWriteBytes(new Span<byte>(&result, sizeof(_GUID)));

@@ -258,8 +258,8 @@ namespace SharpZalvabexGfx
 			{
 				context._setSkyBoxMaterial = true;
 				context._skyBoxMaterial = mtl;
-				// The managed Guid is converted with Module1.buv before the native call.
-				_GUID nativeGuid = Module1.buv(mtl);
+				// The managed Guid is converted with Module1.toNativeGuid before the native call.
+				_GUID nativeGuid = Module1.toNativeGuid(mtl);
 				Module1.zalvabexGfx_GameView_setSkyBoxMaterial(obj.op_MemberSelection(), nativeGuid);
 			}
 			GC.KeepAlive(this);

@@ -24,7 +24,7 @@ namespace SharpZalvabexGfx
 		{
 			object obj;
 			zalvabexGfx.LegacyParticleDef* ptr = (zalvabexGfx.LegacyParticleDef*)_def;
-			Hierarchy* node = Module1.dqj((Hierarchy*)ptr);
+			Hierarchy* node = Module1.evleZo_Hierarchy_getFirstChild((Hierarchy*)ptr);
 			if (node == null)
 			{
 				obj = null;
@@ -45,7 +45,7 @@ namespace SharpZalvabexGfx
 		{
 			object obj;
 			zalvabexGfx.LegacyParticleDef* ptr = (zalvabexGfx.LegacyParticleDef*)_def;
-			Hierarchy* node = Module1.dqi((Hierarchy*)ptr);
+			Hierarchy* node = Module1.evleZo_Hierarchy_getNextSibling((Hierarchy*)ptr);
 			if (node == null)
 			{
 				obj = null;

@@ -24,7 +24,7 @@ namespace SharpZalvabexGfx
 		{
 			object obj;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
-			zalvabexGfx.NodeInstance* ptr = Module1.dpj(node);
+			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getParent(node);
 			if (ptr == null)
 			{
 				obj = null;
@@ -47,7 +47,7 @@ namespace SharpZalvabexGfx
 		{
 			object obj;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
-			zalvabexGfx.NodeInstance* ptr = Module1.dpi(node);
+			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getFirstChild(node);
 			if (ptr == null)
 			{
 				obj = null;
@@ -68,7 +68,7 @@ namespace SharpZalvabexGfx
 		{
 			object obj;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
-			zalvabexGfx.NodeInstance* ptr = Module1.dph(node);
+			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getNextSibling(node);
 			if (ptr == null)
 			{
 				obj = null;

@@ -14,7 +14,7 @@ namespace SharpZalvabexIO
         /// </summary>
         public static unsafe byte* getCodes([MarshalAs(UnmanagedType.U1)] bool flag, int* refCodeCnt)
         {
-            return Module1.dqv(flag, refCodeCnt);
+            return Module1.getCodes(flag, refCodeCnt);
         }
 
         public FSEx()

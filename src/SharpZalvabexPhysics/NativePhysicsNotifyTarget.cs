@@ -20,7 +20,7 @@ namespace SharpZalvabexPhysics
 		private static void** makeTable()
 		{
 			void** t = (void**)NativeMemory.AllocZeroed((nuint)(zalvabexPhysics.PhysicsNotifyTarget.SlotCount * sizeof(void*)));
-			t[0] = (delegate*<void*, void>)&Module1.cuf;
+			t[0] = (delegate*<void*, void>)&Module1.deletePhysicsNotifyTarget;
 			t[zalvabexPhysics.PhysicsNotifyTarget.SlotUpdate] = (delegate*<NativePhysicsNotifyTarget*, void>)&Module1.updatePhysicsNotifyTarget;
 			t[zalvabexPhysics.PhysicsNotifyTarget.SlotStartContact] = (delegate*<NativePhysicsNotifyTarget*, zalvabexPhysics.PhysicsNotifyTarget*, Vector3, Vector3, void>)&Module1.startContactPhysicsNotifyTarget;
 			t[zalvabexPhysics.PhysicsNotifyTarget.SlotContact] = (delegate*<NativePhysicsNotifyTarget*, zalvabexPhysics.PhysicsNotifyTarget*, Vector3, Vector3, void>)&Module1.contactPhysicsNotifyTarget;
@@ -48,7 +48,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds the native target in place on ptr, holding the managed target's handle.
 	/// </summary>
-	internal static unsafe SharpZalvabexPhysics.NativePhysicsNotifyTarget* ctx(SharpZalvabexPhysics.NativePhysicsNotifyTarget* ptr, GCHandle handle)
+	internal static unsafe SharpZalvabexPhysics.NativePhysicsNotifyTarget* constructPhysicsNotifyTarget(SharpZalvabexPhysics.NativePhysicsNotifyTarget* ptr, GCHandle handle)
 	{
 		ptr->target.vtbl = SharpZalvabexPhysics.NativePhysicsNotifyTarget.table;
 		ptr->thisPtr = GCHandle.ToIntPtr(handle).ToPointer();
@@ -58,7 +58,7 @@ internal partial class Module1
 	/// <summary>
 	/// Deleting destructor: the target holds nothing of its own, so its memory is freed.
 	/// </summary>
-	internal static unsafe void cuf(void* ptr)
+	internal static unsafe void deletePhysicsNotifyTarget(void* ptr)
 	{
 		NativeMemory.Free(ptr);
 	}

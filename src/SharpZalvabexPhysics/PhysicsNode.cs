@@ -23,7 +23,7 @@ namespace SharpZalvabexPhysics
 				if (tgt != null)
 				{
 					zalvabexPhysics.PhysicsNotifyTarget* target = (zalvabexPhysics.PhysicsNotifyTarget*)tgt.nativetgt;
-					Module1.duk(ptr, target);
+					Module1.zalvabexPhysics_PhysicsNode_setNotifyTarget(ptr, target);
 				}
 			}
 			GC.KeepAlive(this);
@@ -34,7 +34,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
 			if (ptr != null)
 			{
-				Module1.duj(ptr, id);
+				Module1.zalvabexPhysics_PhysicsNode_setFellowId(ptr, id);
 			}
 			GC.KeepAlive(this);
 		}
@@ -44,7 +44,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
 			if (ptr != null)
 			{
-				Module1.dwy(ptr, f);
+				Module1.zalvabexPhysics_PhysicsNode_setIgnoreFromRaycast(ptr, f);
 			}
 			GC.KeepAlive(this);
 		}
@@ -55,7 +55,7 @@ namespace SharpZalvabexPhysics
 		public unsafe PhysicsBase getPhysicsBase()
 		{
 			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
-			zalvabexPhysics.PhysicsBase* value = Module1.dui(ptr);
+			zalvabexPhysics.PhysicsBase* value = Module1.zalvabexPhysics_PhysicsNode_getPhysicsBase(ptr);
 			PhysicsBase result = new PhysicsBase(value);
 			GC.KeepAlive(this);
 			return result;

@@ -13,7 +13,7 @@ namespace SharpZalvabexPhysics
 			NativePhysicsNotifyTarget* ptr = nativetgt;
 			if (ptr != null)
 			{
-				Module1.cuf(ptr);
+				Module1.deletePhysicsNotifyTarget(ptr);
 				nativetgt = null;
 			}
 			if (handle.IsAllocated)

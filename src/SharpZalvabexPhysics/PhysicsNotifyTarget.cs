@@ -27,7 +27,7 @@ namespace SharpZalvabexPhysics
 			{
 				if (ptr != null)
 				{
-					NativePhysicsNotifyTarget* created = Module1.ctx(ptr, handle);
+					NativePhysicsNotifyTarget* created = Module1.constructPhysicsNotifyTarget(ptr, handle);
 					nativetgt = created;
 				}
 				else
@@ -39,7 +39,7 @@ namespace SharpZalvabexPhysics
 			{
 				// If the native constructor throws, the raw memory is released through the unwind
 				// deleter before the exception is rethrown.
-				Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cuf), (void*)ptr);
+				Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.deletePhysicsNotifyTarget), (void*)ptr);
 				throw;
 			}
 			GC.KeepAlive(this);

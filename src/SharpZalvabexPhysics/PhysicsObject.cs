@@ -43,7 +43,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null)
 			{
-				Module1.dxw(ptr);
+				Module1.zalvabexPhysics_PhysicsObject_clearPhysics(ptr);
 			}
 			GC.KeepAlive(this);
 		}
@@ -53,7 +53,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null)
 			{
-				Module1.dxx(ptr, id);
+				Module1.zalvabexPhysics_PhysicsObject_setFellowId(ptr, id);
 			}
 			GC.KeepAlive(this);
 		}
@@ -63,7 +63,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null)
 			{
-				Module1.duv(ptr);
+				Module1.zalvabexPhysics_PhysicsObject_resetRigidBodyPosition(ptr);
 			}
 			GC.KeepAlive(this);
 		}
@@ -77,7 +77,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null)
 			{
-				Module1.dup(ptr);
+				Module1.zalvabexPhysics_PhysicsObject_enable(ptr);
 			}
 			GC.KeepAlive(this);
 		}
@@ -87,7 +87,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null)
 			{
-				Module1.duo(ptr);
+				Module1.zalvabexPhysics_PhysicsObject_disable(ptr);
 			}
 			GC.KeepAlive(this);
 		}
@@ -106,7 +106,7 @@ namespace SharpZalvabexPhysics
 			}
 			else
 			{
-				bool enabled = Module1.dun(ptr);
+				bool enabled = Module1.zalvabexPhysics_PhysicsObject_isEnabled(ptr);
 				GC.KeepAlive(this);
 				result = enabled;
 			}

@@ -138,7 +138,7 @@ namespace evleZo
 		[SpecialName]
 		public static unsafe void Cleanup(CharArrayRange* range)
 		{
-			Module1.dmi(range);
+			Module1.evleZo_CharArrayRange_cleanup(range);
 		}
 	}
 }
