@@ -110,16 +110,6 @@ internal partial class Module1
 		return buffer->first;
 	}
 
-	internal static unsafe void dhx(zalvabexGfx.GameViewDrawCommandBuffer* buffer, zalvabexGfx.GameViewDrawCommand* cmd)
-	{
-		SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_execBuffer(buffer, cmd);
-	}
-
-	internal static unsafe zalvabexGfx.GameViewDrawCommand* ddy(zalvabexGfx.GameViewDrawCommandBuffer* buffer)
-	{
-		return SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_getCommandList(buffer);
-	}
-
 	/// <summary>
 	/// Called by the view when it draws a frame: empties the view's buffer (making it the first
 	/// time), then calls every registered hook, in the order they were added, at each draw point.

@@ -30,7 +30,7 @@ namespace zalvabexGfx
 
 		public static void destroy(GfxObject* obj)
 		{
-			Module1.ddf(obj);
+			Module1.releaseGfxObject(obj);
 		}
 	}
 }
@@ -41,7 +41,7 @@ internal partial class Module1
 	/// Destroys the object now, whatever its count: the engine's teardown first, then the release
 	/// slot of its function table, which frees it; an object with no table is freed here.
 	/// </summary>
-	internal static unsafe void ddf(zalvabexGfx.GfxObject* obj)
+	internal static unsafe void releaseGfxObject(zalvabexGfx.GfxObject* obj)
 	{
 		if (obj == null)
 		{
@@ -61,11 +61,6 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void releaseGfxObject(zalvabexGfx.GfxObject* obj)
-	{
-		ddf(obj);
-	}
-
 	internal static unsafe void zalvabexGfx_GfxObject_addRef(zalvabexGfx.GfxObject* obj)
 	{
 		obj->refCount++;
@@ -78,7 +73,7 @@ internal partial class Module1
 	{
 		if (--obj->refCount <= 0)
 		{
-			ddf(obj);
+			releaseGfxObject(obj);
 		}
 	}
 }
@@ -89,7 +84,7 @@ namespace SharpZalvabexCore
 	{
 		internal static void DestroyGfxObject(zalvabexGfx.GfxObject* obj)
 		{
-			Module1.ddf(obj);
+			Module1.releaseGfxObject(obj);
 		}
 	}
 

@@ -165,8 +165,8 @@ namespace zalvabexGfx
 			{
 				RenderQueue.instance->viewports.remove(vp);
 			}
-			Module1.ddf((GfxObject*)vp->colorTexture);
-			Module1.ddf((GfxObject*)vp->depthTexture);
+			Module1.releaseGfxObject((GfxObject*)vp->colorTexture);
+			Module1.releaseGfxObject((GfxObject*)vp->depthTexture);
 			vp->pending.free();
 			vp->drawables.free();
 		}

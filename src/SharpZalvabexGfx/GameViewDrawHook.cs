@@ -29,7 +29,7 @@ namespace SharpZalvabexGfx
 			gameViewDrawHook.gameviewHookDraw(internalCommandBuffer, (GameViewDrawHookPoint)point);
 			// The commands recorded by the override are handed to the native buffer before the
 			// temporary managed buffer is disposed.
-			Module1.dhx(icb, Module1.ddy(internalCommandBuffer._obj));
+			Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_execBuffer(icb, Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_getCommandList(internalCommandBuffer._obj));
 			if (internalCommandBuffer != null)
 			{
 				((IDisposable)internalCommandBuffer).Dispose();

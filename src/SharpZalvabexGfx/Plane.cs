@@ -15,7 +15,7 @@ namespace SharpZalvabexGfx
 			zalvabexGfx.Primitive* ptr = (zalvabexGfx.Primitive*)obj;
 			if (ptr != null)
 			{
-				Module1.ddf((GfxObject*)ptr);
+				Module1.releaseGfxObject((GfxObject*)ptr);
 				obj = null;
 			}
 			GC.KeepAlive(this);

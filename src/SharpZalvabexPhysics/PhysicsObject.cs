@@ -32,7 +32,7 @@ namespace SharpZalvabexPhysics
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null && ownptr)
 			{
-				Module1.ddf((GfxObject*)ptr);
+				Module1.releaseGfxObject((GfxObject*)ptr);
 			}
 			obj = null;
 			GC.KeepAlive(this);

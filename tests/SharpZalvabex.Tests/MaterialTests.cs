@@ -193,7 +193,7 @@ namespace SharpZalvabex.Tests
 			Assert.Equal((true, false, false), (g->useVAO, g->vaoValid, g->boundaryValid));
 			gi.Dispose();
 			Assert.True(prim->geometryInstance == g);
-			Module1.ddf((N.GfxObject*)prim);
+			Module1.releaseGfxObject((N.GfxObject*)prim);
 
 			var light = new LocalLight { obj = EngineHost.createLocalLight() };
 			N.LocalLight* l = light.obj;
