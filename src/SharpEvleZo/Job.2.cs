@@ -20,7 +20,7 @@ namespace SharpEvleZo
         /// <summary>
         /// Tears down the native part, if there is one: frees its handle and its memory.
         /// </summary>
-        unsafe void eau()
+        unsafe void __nativedtor()
         {
             nativeJob* n = native;
             if (n != null)

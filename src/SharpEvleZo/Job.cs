@@ -47,11 +47,11 @@ namespace SharpEvleZo
         [MarshalAs(UnmanagedType.U1)] bool disposing
         )
         {
-            // Only the finalizer path (disposing false) calls eau; Dispose() passes true, so it
-            // never reaches eau.
+            // Only the finalizer path (disposing false) calls __nativedtor; Dispose() passes true,
+            // so it never reaches __nativedtor.
             if (!disposing)
             {
-                eau();
+                __nativedtor();
             }
         }
         public void Dispose()

@@ -22,7 +22,7 @@ namespace SharpZalvabexGfx
 		/// The two native calls run in this order and only once, because the pointer is nulled
 		/// afterwards.
 		/// </summary>
-		private unsafe void _work()
+		private unsafe void destruct()
 		{
 			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
 			if (ptr != null)
@@ -51,7 +51,7 @@ namespace SharpZalvabexGfx
 		{
 			if (disposing)
 			{
-				_work();
+				destruct();
 			}
 		}
 

@@ -17,7 +17,7 @@ namespace SharpZalvabexGfx
 				context._setCamera = true;
 				context._cameraProj = proj;
 				context._cameraView = view;
-				Module1.zalvabexGfx_GameView_setCamera(obj.op_MemberSelection(), proj, view);
+				Module1.zalvabexGfx_GameView_setCamera(obj.nativeView(), proj, view);
 			}
 			GC.KeepAlive(this);
 		}
@@ -28,7 +28,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLPosture = true;
 				context._directionalLightPosture = posture;
-				Module1.zalvabexGfx_GameView_setDirectionalLightPosture(obj.op_MemberSelection(), posture);
+				Module1.zalvabexGfx_GameView_setDirectionalLightPosture(obj.nativeView(), posture);
 			}
 			GC.KeepAlive(this);
 		}
@@ -39,7 +39,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLColor = true;
 				context._directionalLightColor = color;
-				Module1.zalvabexGfx_GameView_setDirectionalLightColor(obj.op_MemberSelection(), color);
+				Module1.zalvabexGfx_GameView_setDirectionalLightColor(obj.nativeView(), color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -50,7 +50,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLShadowColor = true;
 				context._directionalLightShadowColor = color;
-				Module1.zalvabexGfx_GameView_setDirectionalLightShadowColor(obj.op_MemberSelection(), color);
+				Module1.zalvabexGfx_GameView_setDirectionalLightShadowColor(obj.nativeView(), color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -61,7 +61,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLShadowVM = true;
 				context._directionalLightShadowVolumeMargin = margin;
-				Module1.zalvabexGfx_GameView_setDirectionalLightShadowVolumeMargin(obj.op_MemberSelection(), margin);
+				Module1.zalvabexGfx_GameView_setDirectionalLightShadowVolumeMargin(obj.nativeView(), margin);
 			}
 			GC.KeepAlive(this);
 		}
@@ -72,7 +72,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLShadowBias = true;
 				context._directionalLightShadowBias = bias;
-				Module1.zalvabexGfx_GameView_setDirectionalLightShadowBias(obj.op_MemberSelection(), bias);
+				Module1.zalvabexGfx_GameView_setDirectionalLightShadowBias(obj.nativeView(), bias);
 			}
 			GC.KeepAlive(this);
 		}
@@ -83,7 +83,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDLShadowDistane = true;
 				context._directionalLightShadowDistance = distance;
-				Module1.zalvabexGfx_GameView_setDirectionalLightShadowDistance(obj.op_MemberSelection(), distance);
+				Module1.zalvabexGfx_GameView_setDirectionalLightShadowDistance(obj.nativeView(), distance);
 			}
 			GC.KeepAlive(this);
 		}
@@ -94,7 +94,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setAmbientLight = true;
 				context._ambientLight = color;
-				Module1.zalvabexGfx_GameView_setAmbientLight(obj.op_MemberSelection(), color);
+				Module1.zalvabexGfx_GameView_setAmbientLight(obj.nativeView(), color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -105,7 +105,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setBackGroundColor = true;
 				context._backGroundColor = color;
-				Module1.zalvabexGfx_GameView_setBackGroundColor(obj.op_MemberSelection(), color);
+				Module1.zalvabexGfx_GameView_setBackGroundColor(obj.nativeView(), color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -116,7 +116,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setBloom = true;
 				context._bloom = flg;
-				Module1.zalvabexGfx_GameView_enableBloom(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableBloom(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -128,7 +128,7 @@ namespace SharpZalvabexGfx
 				context._setBloomParam = true;
 				context._bloomParamApply = apply;
 				context._bloomParamHilightThreshold = hilightThreshold;
-				Module1.zalvabexGfx_GameView_setBloomParam(obj.op_MemberSelection(), apply, hilightThreshold);
+				Module1.zalvabexGfx_GameView_setBloomParam(obj.nativeView(), apply, hilightThreshold);
 			}
 			GC.KeepAlive(this);
 		}
@@ -139,7 +139,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setAutoExposure = true;
 				context._autoExposure = flg;
-				Module1.zalvabexGfx_GameView_enableAutoExposure(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableAutoExposure(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -152,7 +152,7 @@ namespace SharpZalvabexGfx
 				context._autoExposureParamTargetBrightness = targetBrightness;
 				context._autoExposureParamMinScale = minScale;
 				context._autoExposureParamMaxScale = maxScale;
-				Module1.zalvabexGfx_GameView_setAutoExposureParam(obj.op_MemberSelection(), targetBrightness, minScale, maxScale);
+				Module1.zalvabexGfx_GameView_setAutoExposureParam(obj.nativeView(), targetBrightness, minScale, maxScale);
 			}
 			GC.KeepAlive(this);
 		}
@@ -163,7 +163,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setChromaticAbberation = true;
 				context._chromaticAbberation = flg;
-				Module1.zalvabexGfx_GameView_enableChromaticAbberation(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableChromaticAbberation(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -174,7 +174,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setChromaticAbberationParam = true;
 				context._chromaticAbberationParmSize = size;
-				Module1.zalvabexGfx_GameView_setChromaticAbberationParam(obj.op_MemberSelection(), size);
+				Module1.zalvabexGfx_GameView_setChromaticAbberationParam(obj.nativeView(), size);
 			}
 			GC.KeepAlive(this);
 		}
@@ -185,7 +185,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDof = true;
 				context._dof = flg;
-				Module1.zalvabexGfx_GameView_enableDof(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableDof(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -198,7 +198,7 @@ namespace SharpZalvabexGfx
 				context._dofParamSmoothStart = smoothStart;
 				context._dofParamSmoothRange = smoothRange;
 				context._dofParamRadius = radius;
-				Module1.zalvabexGfx_GameView_setDofParam(obj.op_MemberSelection(), smoothStart, smoothRange, radius);
+				Module1.zalvabexGfx_GameView_setDofParam(obj.nativeView(), smoothStart, smoothRange, radius);
 			}
 			GC.KeepAlive(this);
 		}
@@ -209,7 +209,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setFxaa = true;
 				context._fxaa = flg;
-				Module1.zalvabexGfx_GameView_enableFxaa(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableFxaa(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -221,7 +221,7 @@ namespace SharpZalvabexGfx
 				context._setLutMap = true;
 				context._lutMap = lut;
 				_GUID nativeGuid = Module1.toNativeGuid(lut);
-				Module1.zalvabexGfx_GameView_setLutMap(obj.op_MemberSelection(), nativeGuid);
+				Module1.zalvabexGfx_GameView_setLutMap(obj.nativeView(), nativeGuid);
 			}
 			GC.KeepAlive(this);
 		}
@@ -232,7 +232,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setFogColor = true;
 				context._fogColor = color;
-				Module1.zalvabexGfx_GameView_setFogColor(obj.op_MemberSelection(), color);
+				Module1.zalvabexGfx_GameView_setFogColor(obj.nativeView(), color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -249,7 +249,7 @@ namespace SharpZalvabexGfx
 				context._ssaoParamSampleCount = sampleCount;
 				context._ssaoParamContrast = contrast;
 				context._ssaoParamColor = color;
-				Module1.zalvabexGfx_GameView_setSSAOParam(obj.op_MemberSelection(), radius, minLimit, maxLimit, shadowScale, sampleCount, contrast, color);
+				Module1.zalvabexGfx_GameView_setSSAOParam(obj.nativeView(), radius, minLimit, maxLimit, shadowScale, sampleCount, contrast, color);
 			}
 			GC.KeepAlive(this);
 		}
@@ -260,7 +260,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setSSSSS = true;
 				context._SSSSS = flg;
-				Module1.zalvabexGfx_GameView_enableSSSSS(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableSSSSS(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -273,7 +273,7 @@ namespace SharpZalvabexGfx
 				context._SSSSSParamRadius = radius;
 				context._SSSSSParamSampleCount = sampleCount;
 				context._SSSSSParamApply = apply;
-				Module1.zalvabexGfx_GameView_setSSSSSParam(obj.op_MemberSelection(), radius, sampleCount, apply);
+				Module1.zalvabexGfx_GameView_setSSSSSParam(obj.nativeView(), radius, sampleCount, apply);
 			}
 			GC.KeepAlive(this);
 		}
@@ -284,7 +284,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setEnableVignette = true;
 				context._enableVignette = flg;
-				Module1.zalvabexGfx_GameView_enableVignette(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableVignette(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -295,7 +295,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setVignette = true;
 				context._vignatte = value;
-				Module1.zalvabexGfx_GameView_setVignette(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setVignette(obj.nativeView(), value);
 			}
 			GC.KeepAlive(this);
 		}

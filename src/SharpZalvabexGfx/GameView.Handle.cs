@@ -5,11 +5,11 @@ using System.Runtime.InteropServices;
 /// GameView's managed handle: m_ptr is unmanaged storage for a shared native view handle
 /// (std.cy), made zeroed by the constructor and freed by Dispose.
 /// </summary>
-internal unsafe class cw : IDisposable
+internal unsafe class GameViewHandle : IDisposable
 {
 	public std.cy* m_ptr;
 
-	public cw()
+	public GameViewHandle()
 	{
 		m_ptr = (std.cy*)NativeMemory.AllocZeroed((nuint)sizeof(std.cy));
 	}
@@ -17,7 +17,7 @@ internal unsafe class cw : IDisposable
 	/// <summary>
 	/// True while the handle storage is held.
 	/// </summary>
-	public static implicit operator bool(cw h)
+	public static implicit operator bool(GameViewHandle h)
 	{
 		return h != null && h.m_ptr != null;
 	}
@@ -25,7 +25,7 @@ internal unsafe class cw : IDisposable
 	/// <summary>
 	/// The native view the handle points at, read as getNativePtr does.
 	/// </summary>
-	public zalvabexGfx.GameView* op_MemberSelection()
+	public zalvabexGfx.GameView* nativeView()
 	{
 		return *(zalvabexGfx.GameView**)m_ptr;
 	}

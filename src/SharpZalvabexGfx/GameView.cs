@@ -18,7 +18,7 @@ namespace SharpZalvabexGfx
 			context = new GameView.settings();
 			_saved = false;
 			contextSaved = new GameView.settings();
-			cw _rhs = new cw();
+			GameViewHandle _rhs = new GameViewHandle();
 			obj = _rhs;
 			// Module1.copyGameViewHandle binds the native pointer into the fresh wrapper's handle.
 			// From here on, every member reaches native code through obj.
@@ -79,7 +79,7 @@ namespace SharpZalvabexGfx
 			{
 				if (obj)
 				{
-					Module1.zalvabexGfx_GameView_draw(obj.op_MemberSelection(), swapbuffer, timeScale);
+					Module1.zalvabexGfx_GameView_draw(obj.nativeView(), swapbuffer, timeScale);
 				}
 				GC.KeepAlive(this);
 			}
@@ -89,7 +89,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_postDraw(obj.op_MemberSelection(), swapbuffer);
+				Module1.zalvabexGfx_GameView_postDraw(obj.nativeView(), swapbuffer);
 			}
 			GC.KeepAlive(this);
 		}
@@ -100,7 +100,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setEnableCascadeViusalize = true;
 				context._enableCascadeVisualize = flg;
-				Module1.zalvabexGfx_GameView_enableCascadeVisualize(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableCascadeVisualize(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -120,7 +120,7 @@ namespace SharpZalvabexGfx
 				context._viewportHeight = height;
 				// Width and height are cast from int to uint, so -1 reaches native code as
 				// 4294967295.
-				Module1.zalvabexGfx_GameView_setViewport(obj.op_MemberSelection(), x, y, (uint)width, (uint)height);
+				Module1.zalvabexGfx_GameView_setViewport(obj.nativeView(), x, y, (uint)width, (uint)height);
 			}
 			GC.KeepAlive(this);
 		}
@@ -132,7 +132,7 @@ namespace SharpZalvabexGfx
 				context._setViewportSize = true;
 				context._viewportSizeWidth = width;
 				context._viewportSizeHeight = height;
-				Module1.zalvabexGfx_GameView_setViewportSize(obj.op_MemberSelection(), (uint)width, (uint)height);
+				Module1.zalvabexGfx_GameView_setViewportSize(obj.nativeView(), (uint)width, (uint)height);
 			}
 			GC.KeepAlive(this);
 		}
@@ -159,7 +159,7 @@ namespace SharpZalvabexGfx
 			uint id;
 			if (obj)
 			{
-				id = Module1.zalvabexGfx_GameView_getDisplayID(obj.op_MemberSelection());
+				id = Module1.zalvabexGfx_GameView_getDisplayID(obj.nativeView());
 			}
 			else
 			{
@@ -175,7 +175,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setDisplayID = true;
 				context._displayID = id;
-				Module1.zalvabexGfx_GameView_setDisplayID(obj.op_MemberSelection(), id);
+				Module1.zalvabexGfx_GameView_setDisplayID(obj.nativeView(), id);
 			}
 			GC.KeepAlive(this);
 		}
@@ -196,11 +196,11 @@ namespace SharpZalvabexGfx
 				context._spriteBatch = s;
 				if (s != null)
 				{
-					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.op_MemberSelection(), s.obj);
+					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.nativeView(), s.obj);
 				}
 				else
 				{
-					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.op_MemberSelection(), null);
+					Module1.zalvabexGfx_GameView_setSpriteBatch(obj.nativeView(), null);
 				}
 				GC.KeepAlive(this);
 			}
@@ -214,7 +214,7 @@ namespace SharpZalvabexGfx
 				context._fogParamStart = start;
 				context._fogParamDepthDensity = depthDensity;
 				context._fogParamHeightFallOff = heightFallOff;
-				Module1.zalvabexGfx_GameView_setFogParam(obj.op_MemberSelection(), start, depthDensity, heightFallOff);
+				Module1.zalvabexGfx_GameView_setFogParam(obj.nativeView(), start, depthDensity, heightFallOff);
 			}
 			GC.KeepAlive(this);
 		}
@@ -223,7 +223,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_clearSettings(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_clearSettings(obj.nativeView());
 			}
 			GC.KeepAlive(this);
 		}
@@ -247,7 +247,7 @@ namespace SharpZalvabexGfx
 				{
 					nativeTex = null;
 				}
-				Module1.zalvabexGfx_GameView_setReflectionMap(obj.op_MemberSelection(), nativeTex);
+				Module1.zalvabexGfx_GameView_setReflectionMap(obj.nativeView(), nativeTex);
 			}
 			GC.KeepAlive(this);
 		}
@@ -260,7 +260,7 @@ namespace SharpZalvabexGfx
 				context._skyBoxMaterial = mtl;
 				// The managed Guid is converted with Module1.toNativeGuid before the native call.
 				_GUID nativeGuid = Module1.toNativeGuid(mtl);
-				Module1.zalvabexGfx_GameView_setSkyBoxMaterial(obj.op_MemberSelection(), nativeGuid);
+				Module1.zalvabexGfx_GameView_setSkyBoxMaterial(obj.nativeView(), nativeGuid);
 			}
 			GC.KeepAlive(this);
 		}
@@ -269,7 +269,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_use2DGizmo(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_use2DGizmo(obj.nativeView());
 			}
 			GC.KeepAlive(this);
 		}
@@ -280,7 +280,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setIBLIntensity = true;
 				context._IBLIntensity = value;
-				Module1.zalvabexGfx_GameView_setIBLIntensity(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setIBLIntensity(obj.nativeView(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -291,7 +291,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setReflectionIntensity = true;
 				context._reflectionIntensity = value;
-				Module1.zalvabexGfx_GameView_setReflectionIntensity(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setReflectionIntensity(obj.nativeView(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -302,7 +302,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setBillboardLightModulation = true;
 				context._billboardLightModulation = value;
-				Module1.zalvabexGfx_GameView_setBillboardLightModulation(obj.op_MemberSelection(), value);
+				Module1.zalvabexGfx_GameView_setBillboardLightModulation(obj.nativeView(), value);
 			}
 			GC.KeepAlive(this);
 		}
@@ -315,7 +315,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setDistanceFadeEnable(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setDistanceFadeEnable(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -324,7 +324,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setDistanceFadeStart(obj.op_MemberSelection(), v);
+				Module1.zalvabexGfx_GameView_setDistanceFadeStart(obj.nativeView(), v);
 			}
 			GC.KeepAlive(this);
 		}
@@ -333,7 +333,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_addPhysics(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_addPhysics(obj.nativeView());
 			}
 			GC.KeepAlive(this);
 		}
@@ -348,7 +348,7 @@ namespace SharpZalvabexGfx
 			{
 				return null;
 			}
-			zalvabexPhysics.PhysicsBase* physics = Module1.zalvabexGfx_GameView_getPhysics(obj.op_MemberSelection());
+			zalvabexPhysics.PhysicsBase* physics = Module1.zalvabexGfx_GameView_getPhysics(obj.nativeView());
 			if (physics == null)
 			{
 				GC.KeepAlive(this);
@@ -362,7 +362,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_addManipulator(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_addManipulator(obj.nativeView());
 			}
 			GC.KeepAlive(this);
 		}
@@ -374,9 +374,9 @@ namespace SharpZalvabexGfx
 		public unsafe Manipulator getManipulator()
 		{
 			Manipulator manipulator;
-			if (obj && Module1.zalvabexGfx_GameView_getManipulator(obj.op_MemberSelection()) != null)
+			if (obj && Module1.zalvabexGfx_GameView_getManipulator(obj.nativeView()) != null)
 			{
-				manipulator = new Manipulator(Module1.zalvabexGfx_GameView_getManipulator(obj.op_MemberSelection()));
+				manipulator = new Manipulator(Module1.zalvabexGfx_GameView_getManipulator(obj.nativeView()));
 			}
 			else
 			{
@@ -390,7 +390,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setMainGameView(obj.op_MemberSelection());
+				Module1.zalvabexGfx_GameView_setMainGameView(obj.nativeView());
 			}
 			GC.KeepAlive(this);
 		}
@@ -399,7 +399,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_set3DGizmoDrawEnabled(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_set3DGizmoDrawEnabled(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -411,7 +411,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setModelBoundSphereDrawType(obj.op_MemberSelection(), (zalvabexGfx.ModelBoundSphereDrawType)flg);
+				Module1.zalvabexGfx_GameView_setModelBoundSphereDrawType(obj.nativeView(), (zalvabexGfx.ModelBoundSphereDrawType)flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -420,7 +420,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setSelectionDrawEnabled(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setSelectionDrawEnabled(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -432,7 +432,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawEnabled(obj.op_MemberSelection(), flag);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawEnabled(obj.nativeView(), flag);
 			}
 			GC.KeepAlive(this);
 		}
@@ -441,7 +441,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawContactPoints(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawContactPoints(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -450,7 +450,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawConstraints(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_setPhysicsDebugDrawConstraints(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -459,7 +459,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setPhysicsProcessEnabled(obj.op_MemberSelection(), flag);
+				Module1.zalvabexGfx_GameView_setPhysicsProcessEnabled(obj.nativeView(), flag);
 			}
 			GC.KeepAlive(this);
 		}
@@ -474,7 +474,7 @@ namespace SharpZalvabexGfx
 			bool inside;
 			if (obj)
 			{
-				inside = Module1.zalvabexGfx_GameView_viewVolumeCheck(obj.op_MemberSelection(), x, y, z, radius);
+				inside = Module1.zalvabexGfx_GameView_viewVolumeCheck(obj.nativeView(), x, y, z, radius);
 			}
 			else
 			{
@@ -495,7 +495,7 @@ namespace SharpZalvabexGfx
 				if (obj)
 				{
 					std.cy* subPtr = sub.obj.m_ptr;
-					Module1.zalvabexGfx_GameView_addSubGameView(obj.op_MemberSelection(), subPtr);
+					Module1.zalvabexGfx_GameView_addSubGameView(obj.nativeView(), subPtr);
 				}
 				GC.KeepAlive(this);
 			}
@@ -505,7 +505,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_enableAsSubGameView(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableAsSubGameView(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -531,7 +531,7 @@ namespace SharpZalvabexGfx
 				if (obj)
 				{
 					std.cy* subPtr = sub.obj.m_ptr;
-					Module1.zalvabexGfx_GameView_removeSubGameView(obj.op_MemberSelection(), subPtr);
+					Module1.zalvabexGfx_GameView_removeSubGameView(obj.nativeView(), subPtr);
 					if (removeForce)
 					{
 						Module1.releaseGameViewHandle(sub.obj.m_ptr);
@@ -551,7 +551,7 @@ namespace SharpZalvabexGfx
 			if (obj && src != null && src.obj)
 			{
 				zalvabexGfx.GameView* srcPtr = *(zalvabexGfx.GameView**)src.obj.m_ptr;
-				Module1.zalvabexGfx_GameView_copyBaseRenderingEnviroment(obj.op_MemberSelection(), srcPtr);
+				Module1.zalvabexGfx_GameView_copyBaseRenderingEnviroment(obj.nativeView(), srcPtr);
 				GC.KeepAlive(this);
 			}
 		}
@@ -560,7 +560,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_enableDynamicResolution(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_enableDynamicResolution(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -571,7 +571,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setShadowMapScale = true;
 				context._shadowMapScale = s;
-				Module1.zalvabexGfx_GameView_setShadowMapScale(obj.op_MemberSelection(), s);
+				Module1.zalvabexGfx_GameView_setShadowMapScale(obj.nativeView(), s);
 			}
 			GC.KeepAlive(this);
 		}
@@ -582,7 +582,7 @@ namespace SharpZalvabexGfx
 			{
 				context._setUsetDeferredLighting = true;
 				context._usetDeferredLighting = flg;
-				Module1.zalvabexGfx_GameView_usetDeferredLighting(obj.op_MemberSelection(), flg);
+				Module1.zalvabexGfx_GameView_usetDeferredLighting(obj.nativeView(), flg);
 			}
 			GC.KeepAlive(this);
 		}
@@ -600,7 +600,7 @@ namespace SharpZalvabexGfx
 		{
 			if (obj)
 			{
-				Module1.zalvabexGfx_GameView_setHiddenStencilColor(obj.op_MemberSelection(), r, g, b, a);
+				Module1.zalvabexGfx_GameView_setHiddenStencilColor(obj.nativeView(), r, g, b, a);
 			}
 			GC.KeepAlive(this);
 		}
@@ -944,7 +944,7 @@ namespace SharpZalvabexGfx
 
 		public bool owning;
 
-		private cw obj;
+		private GameViewHandle obj;
 
 		private readonly GameView.settings context;
 

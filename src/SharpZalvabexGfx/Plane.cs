@@ -10,7 +10,7 @@ namespace SharpZalvabexGfx
 		/// Frees the native primitive once and clears the pointer, so calling Dispose again does
 		/// nothing.
 		/// </summary>
-		private unsafe void _work()
+		private unsafe void destruct()
 		{
 			zalvabexGfx.Primitive* ptr = (zalvabexGfx.Primitive*)obj;
 			if (ptr != null)
@@ -29,7 +29,7 @@ namespace SharpZalvabexGfx
 		{
 			if (disposing)
 			{
-				_work();
+				destruct();
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace SharpZalvabexGfx
         /// <summary>
         /// Releases the native render texture, if there is one.
         /// </summary>
-        private unsafe void eba()
+        private unsafe void destruct()
         {
             if (obj != null)
             {
@@ -35,7 +35,7 @@ namespace SharpZalvabexGfx
             /// <summary>
             /// Releases the native renderer when there is one.
             /// </summary>
-            private unsafe void ebb()
+            private unsafe void destruct()
             {
                 if (obj != null)
                 {

@@ -17,7 +17,7 @@ namespace SharpZalvabexGfx
             createCommand();
 
             /// <summary>
-            /// ebb runs only on explicit disposal; subclasses must chain to this method.
+            /// destruct runs only on explicit disposal; subclasses must chain to this method.
             /// </summary>
             protected virtual void Dispose(
                 [MarshalAs(UnmanagedType.U1)] bool disposing
@@ -26,7 +26,7 @@ namespace SharpZalvabexGfx
                 if (disposing)
                 {
                     // dispose managed objects.
-                    ebb();
+                    destruct();
                 }
             }
             public void Dispose()

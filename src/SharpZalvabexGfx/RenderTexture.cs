@@ -57,7 +57,7 @@ namespace SharpZalvabexGfx
         }
 
         /// <summary>
-        /// eba runs only on Dispose(true).
+        /// destruct runs only on Dispose(true).
         /// </summary>
         protected virtual void Dispose(
 			[MarshalAs(UnmanagedType.U1)] bool disposing
@@ -67,7 +67,7 @@ namespace SharpZalvabexGfx
             {
                 // dispose managed objects.
 
-                eba();
+                destruct();
 
             }
         }

@@ -27,7 +27,7 @@ namespace SharpZalvabexPhysics
 		/// The pointer is always cleared, even when it is not owned, so the wrapper cannot be used
 		/// after Dispose.
 		/// </summary>
-		private unsafe void _work()
+		private unsafe void destruct()
 		{
 			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
 			if (ptr != null && ownptr)
@@ -117,7 +117,7 @@ namespace SharpZalvabexPhysics
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)
-				_work();
+				destruct();
 		}
 
 		public void Dispose()
