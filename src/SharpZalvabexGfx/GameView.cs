@@ -18,11 +18,10 @@ namespace SharpZalvabexGfx
 			context = new GameView.settings();
 			_saved = false;
 			contextSaved = new GameView.settings();
-			GameViewHandle _rhs = new GameViewHandle();
-			obj = _rhs;
+			obj = new GameViewHandle();
 			// Module1.copyGameViewHandle binds the native pointer into the fresh wrapper's handle.
 			// From here on, every member reaches native code through obj.
-			Module1.copyGameViewHandle(_rhs.m_ptr, ptr);
+			Module1.copyGameViewHandle(obj.m_ptr, ptr);
 			owning = false;
 			// GC.KeepAlive appears after native calls throughout the class. It keeps this instance
 			// reachable until the native call has returned.
@@ -143,10 +142,9 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public Vector2 getViewportSize()
 		{
-			GameView.settings settings = context;
 			Vector2 size = default(Vector2);
-			size.x = settings._viewportSizeWidth;
-			size.y = settings._viewportSizeHeight;
+			size.x = context._viewportSizeWidth;
+			size.y = context._viewportSizeHeight;
 			return size;
 		}
 
@@ -666,227 +664,191 @@ namespace SharpZalvabexGfx
 			{
 				return;
 			}
-			GameView.settings settings2 = contextSaved;
 			// Each block replays one setting and then clears its flag in the snapshot. A second
 			// restore after another save starts from a fresh copy anyway, because save overwrites
 			// every copied flag.
-			if (settings2._setSpriteBatch)
+			if (contextSaved._setSpriteBatch)
 			{
 				// A null batch is replayed as null, which detaches the batch natively instead of
 				// skipping the call.
-				setSpriteBatch(settings2._spriteBatch);
+				setSpriteBatch(contextSaved._spriteBatch);
 				contextSaved._setSpriteBatch = false;
 			}
-			GameView.settings settings3 = contextSaved;
-			if (settings3._setCamera)
+			if (contextSaved._setCamera)
 			{
-				setCamera(settings3._cameraProj, settings3._cameraView);
+				setCamera(contextSaved._cameraProj, contextSaved._cameraView);
 				contextSaved._setCamera = false;
 			}
-			GameView.settings settings4 = contextSaved;
-			if (settings4._setDLPosture)
+			if (contextSaved._setDLPosture)
 			{
-				setDirectionalLightPosture(settings4._directionalLightPosture);
+				setDirectionalLightPosture(contextSaved._directionalLightPosture);
 				contextSaved._setDLPosture = false;
 			}
-			GameView.settings settings5 = contextSaved;
-			if (settings5._setDLColor)
+			if (contextSaved._setDLColor)
 			{
-				setDirectionalLightColor(settings5._directionalLightColor);
+				setDirectionalLightColor(contextSaved._directionalLightColor);
 				contextSaved._setDLColor = false;
 			}
-			GameView.settings settings6 = contextSaved;
-			if (settings6._setDLShadowColor)
+			if (contextSaved._setDLShadowColor)
 			{
-				setDirectionalLightShadowColor(settings6._directionalLightShadowColor);
+				setDirectionalLightShadowColor(contextSaved._directionalLightShadowColor);
 				contextSaved._setDLShadowColor = true;
 			}
-			GameView.settings settings7 = contextSaved;
-			if (settings7._setDLShadowVM)
+			if (contextSaved._setDLShadowVM)
 			{
-				setDirectionalLightShadowVolumeMargin(settings7._directionalLightShadowVolumeMargin);
+				setDirectionalLightShadowVolumeMargin(contextSaved._directionalLightShadowVolumeMargin);
 				contextSaved._setDLShadowVM = false;
 			}
-			GameView.settings settings8 = contextSaved;
-			if (settings8._setDLShadowBias)
+			if (contextSaved._setDLShadowBias)
 			{
-				setDirectionalLightShadowBias(settings8._directionalLightShadowBias);
+				setDirectionalLightShadowBias(contextSaved._directionalLightShadowBias);
 				contextSaved._setDLShadowBias = false;
 			}
-			GameView.settings settings9 = contextSaved;
-			if (settings9._setDLShadowDistane)
+			if (contextSaved._setDLShadowDistane)
 			{
-				setDirectionalLightShadowDistance(settings9._directionalLightShadowDistance);
+				setDirectionalLightShadowDistance(contextSaved._directionalLightShadowDistance);
 				contextSaved._setDLShadowDistane = false;
 			}
-			GameView.settings settings10 = contextSaved;
-			if (settings10._setAmbientLight)
+			if (contextSaved._setAmbientLight)
 			{
-				setAmbientLight(settings10._ambientLight);
+				setAmbientLight(contextSaved._ambientLight);
 				contextSaved._setAmbientLight = false;
 			}
-			GameView.settings settings11 = contextSaved;
-			if (settings11._setViewport)
+			if (contextSaved._setViewport)
 			{
 				// The viewport is replayed before the viewport size, in the same order as the
 				// blocks here. Changing the order changes which native call runs last.
-				setViewport(settings11._viewportX, settings11._viewportY, settings11._viewportWidth, settings11._viewportHeight);
+				setViewport(contextSaved._viewportX, contextSaved._viewportY, contextSaved._viewportWidth, contextSaved._viewportHeight);
 				contextSaved._setViewport = false;
 			}
-			GameView.settings settings12 = contextSaved;
-			if (settings12._setViewportSize)
+			if (contextSaved._setViewportSize)
 			{
-				setViewportSize(settings12._viewportSizeWidth, settings12._viewportSizeHeight);
+				setViewportSize(contextSaved._viewportSizeWidth, contextSaved._viewportSizeHeight);
 				contextSaved._setViewportSize = false;
 			}
-			GameView.settings settings13 = contextSaved;
-			if (settings13._setDisplayID)
+			if (contextSaved._setDisplayID)
 			{
-				setDisplayID(settings13._displayID);
+				setDisplayID(contextSaved._displayID);
 				contextSaved._setDisplayID = false;
 			}
-			GameView.settings settings14 = contextSaved;
-			if (settings14._setBackGroundColor)
+			if (contextSaved._setBackGroundColor)
 			{
-				setBackGroundColor(settings14._backGroundColor);
+				setBackGroundColor(contextSaved._backGroundColor);
 				contextSaved._setBackGroundColor = false;
 			}
-			GameView.settings settings15 = contextSaved;
-			if (settings15._setBloom)
+			if (contextSaved._setBloom)
 			{
-				enableBloom(settings15._bloom);
+				enableBloom(contextSaved._bloom);
 				contextSaved._setBloom = false;
 			}
-			GameView.settings settings16 = contextSaved;
-			if (settings16._setBloomParam)
+			if (contextSaved._setBloomParam)
 			{
-				setBloomParam(settings16._bloomParamApply, settings16._bloomParamHilightThreshold);
+				setBloomParam(contextSaved._bloomParamApply, contextSaved._bloomParamHilightThreshold);
 				contextSaved._setBloomParam = false;
 			}
-			GameView.settings settings17 = contextSaved;
-			if (settings17._setAutoExposure)
+			if (contextSaved._setAutoExposure)
 			{
-				enableAutoExposure(settings17._autoExposure);
+				enableAutoExposure(contextSaved._autoExposure);
 				contextSaved._setAutoExposure = false;
 			}
-			GameView.settings settings18 = contextSaved;
-			if (settings18._setAutoExposureParam)
+			if (contextSaved._setAutoExposureParam)
 			{
-				setAutoExposureParam(settings18._autoExposureParamTargetBrightness, settings18._autoExposureParamMinScale, settings18._autoExposureParamMaxScale);
+				setAutoExposureParam(contextSaved._autoExposureParamTargetBrightness, contextSaved._autoExposureParamMinScale, contextSaved._autoExposureParamMaxScale);
 				contextSaved._setAutoExposureParam = false;
 			}
-			GameView.settings settings19 = contextSaved;
-			if (settings19._setChromaticAbberation)
+			if (contextSaved._setChromaticAbberation)
 			{
-				enableChromaticAbberation(settings19._chromaticAbberation);
+				enableChromaticAbberation(contextSaved._chromaticAbberation);
 				contextSaved._setChromaticAbberation = false;
 			}
-			GameView.settings settings20 = contextSaved;
-			if (settings20._setChromaticAbberationParam)
+			if (contextSaved._setChromaticAbberationParam)
 			{
-				setChromaticAbberationParam(settings20._chromaticAbberationParmSize);
+				setChromaticAbberationParam(contextSaved._chromaticAbberationParmSize);
 				contextSaved._setChromaticAbberationParam = false;
 			}
-			GameView.settings settings21 = contextSaved;
-			if (settings21._setDof)
+			if (contextSaved._setDof)
 			{
-				enableDof(settings21._dof);
+				enableDof(contextSaved._dof);
 				contextSaved._setDof = false;
 			}
-			GameView.settings settings22 = contextSaved;
-			if (settings22._setDofParam)
+			if (contextSaved._setDofParam)
 			{
-				setDofParam(settings22._dofParamSmoothStart, settings22._dofParamSmoothRange, settings22._dofParamRadius);
+				setDofParam(contextSaved._dofParamSmoothStart, contextSaved._dofParamSmoothRange, contextSaved._dofParamRadius);
 				contextSaved._setDofParam = false;
 			}
-			GameView.settings settings23 = contextSaved;
-			if (settings23._setFxaa)
+			if (contextSaved._setFxaa)
 			{
-				enableFxaa(settings23._fxaa);
+				enableFxaa(contextSaved._fxaa);
 				contextSaved._setFxaa = false;
 			}
-			GameView.settings settings24 = contextSaved;
-			if (settings24._setReflectionMap)
+			if (contextSaved._setReflectionMap)
 			{
-				setReflectionMap(settings24._reflectionMap);
+				setReflectionMap(contextSaved._reflectionMap);
 				contextSaved._setReflectionMap = false;
 			}
-			GameView.settings settings25 = contextSaved;
-			if (settings25._setSkyBoxMaterial)
+			if (contextSaved._setSkyBoxMaterial)
 			{
-				setSkyBoxMaterial(settings25._skyBoxMaterial);
+				setSkyBoxMaterial(contextSaved._skyBoxMaterial);
 				contextSaved._setSkyBoxMaterial = false;
 			}
-			GameView.settings settings26 = contextSaved;
-			if (settings26._setLutMap)
+			if (contextSaved._setLutMap)
 			{
-				setLutMap(settings26._lutMap);
+				setLutMap(contextSaved._lutMap);
 				contextSaved._setLutMap = false;
 			}
-			GameView.settings settings27 = contextSaved;
-			if (settings27._setFogColor)
+			if (contextSaved._setFogColor)
 			{
-				setFogColor(settings27._fogColor);
+				setFogColor(contextSaved._fogColor);
 				contextSaved._setFogColor = false;
 			}
-			GameView.settings settings28 = contextSaved;
-			if (settings28._setFogParam)
+			if (contextSaved._setFogParam)
 			{
-				setFogParam(settings28._fogParamStart, settings28._fogParamDepthDensity, settings28._fogParamHeightFallOff);
+				setFogParam(contextSaved._fogParamStart, contextSaved._fogParamDepthDensity, contextSaved._fogParamHeightFallOff);
 				contextSaved._setFogParam = false;
 			}
-			GameView.settings settings29 = contextSaved;
-			if (settings29._setSSAOParam)
+			if (contextSaved._setSSAOParam)
 			{
-				setSSAOParam(settings29._ssaoParamRadius, settings29._ssaoParamMinLimit, settings29._ssaoParamMaxLimit, settings29._ssaoParamShadowScle, settings29._ssaoParamSampleCount, settings29._ssaoParamContrast, settings29._ssaoParamColor);
+				setSSAOParam(contextSaved._ssaoParamRadius, contextSaved._ssaoParamMinLimit, contextSaved._ssaoParamMaxLimit, contextSaved._ssaoParamShadowScle, contextSaved._ssaoParamSampleCount, contextSaved._ssaoParamContrast, contextSaved._ssaoParamColor);
 				contextSaved._setSSAOParam = false;
 			}
-			GameView.settings settings30 = contextSaved;
-			if (settings30._setSSSSS)
+			if (contextSaved._setSSSSS)
 			{
-				enableSSSSS(settings30._SSSSS);
+				enableSSSSS(contextSaved._SSSSS);
 				contextSaved._setSSSSS = false;
 			}
-			GameView.settings settings31 = contextSaved;
-			if (settings31._setSSSSSParam)
+			if (contextSaved._setSSSSSParam)
 			{
-				setSSSSSParam(settings31._SSSSSParamRadius, settings31._SSSSSParamSampleCount, settings31._SSSSSParamApply);
+				setSSSSSParam(contextSaved._SSSSSParamRadius, contextSaved._SSSSSParamSampleCount, contextSaved._SSSSSParamApply);
 				contextSaved._setSSSSSParam = false;
 			}
-			GameView.settings settings32 = contextSaved;
-			if (settings32._setShadowMapScale)
+			if (contextSaved._setShadowMapScale)
 			{
-				setShadowMapScale(settings32._shadowMapScale);
+				setShadowMapScale(contextSaved._shadowMapScale);
 				contextSaved._setShadowMapScale = false;
 			}
-			GameView.settings settings33 = contextSaved;
-			if (settings33._setEnableVignette)
+			if (contextSaved._setEnableVignette)
 			{
-				enableVignette(settings33._enableVignette);
+				enableVignette(contextSaved._enableVignette);
 				contextSaved._setEnableVignette = false;
 			}
-			GameView.settings settings34 = contextSaved;
-			if (settings34._setVignette)
+			if (contextSaved._setVignette)
 			{
-				setVignette(settings34._vignatte);
+				setVignette(contextSaved._vignatte);
 				contextSaved._setVignette = false;
 			}
-			GameView.settings settings35 = contextSaved;
-			if (settings35._setIBLIntensity)
+			if (contextSaved._setIBLIntensity)
 			{
-				setIBLIntensity(settings35._IBLIntensity);
+				setIBLIntensity(contextSaved._IBLIntensity);
 				contextSaved._setIBLIntensity = false;
 			}
-			GameView.settings settings36 = contextSaved;
-			if (settings36._setReflectionIntensity)
+			if (contextSaved._setReflectionIntensity)
 			{
-				setReflectionIntensity(settings36._reflectionIntensity);
+				setReflectionIntensity(contextSaved._reflectionIntensity);
 				contextSaved._setReflectionIntensity = false;
 			}
-			GameView.settings settings37 = contextSaved;
-			if (settings37._setUsetDeferredLighting)
+			if (contextSaved._setUsetDeferredLighting)
 			{
-				usetDeferredLighting(settings37._usetDeferredLighting);
+				usetDeferredLighting(contextSaved._usetDeferredLighting);
 				contextSaved._setUsetDeferredLighting = false;
 			}
 			// Clearing _saved reopens save, so the next save records the state as it is after this
@@ -900,20 +862,18 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public Matrix4 getCameraProj()
 		{
-			GameView.settings settings = context;
-			if (settings._setCamera)
+			if (context._setCamera)
 			{
-				return settings._cameraProj;
+				return context._cameraProj;
 			}
 			return Matrix4.identity();
 		}
 
 		public Matrix4 getCameraView()
 		{
-			GameView.settings settings = context;
-			if (settings._setCamera)
+			if (context._setCamera)
 			{
-				return settings._cameraView;
+				return context._cameraView;
 			}
 			return Matrix4.identity();
 		}
