@@ -161,7 +161,7 @@ namespace SharpValviNor
         public static Vector3 normalize(Vector3 v)
         {
             float len = (float)Math.Sqrt((float)((double)v.x * v.x + (double)v.y * v.y + (double)v.z * v.z));
-            return new Vector3((float)v.x / len, (float)v.y / len, (float)v.z / len);
+            return new Vector3(v.x / len, v.y / len, v.z / len);
         }
 
         public static Vector3 operator -(Vector3 v)
@@ -171,22 +171,22 @@ namespace SharpValviNor
 
         public static Vector3 operator -(Vector3 v1, Vector3 v2)
         {
-            return new Vector3((float)v1.x - (float)v2.x, (float)v1.y - (float)v2.y, (float)v1.z - (float)v2.z);
+            return new Vector3(v1.x - v2.x, v1.y - v2.y, v1.z - v2.z);
         }
 
         public static Vector3 operator +(Vector3 v1, Vector3 v2)
         {
-            return new Vector3((float)v1.x + (float)v2.x, (float)v1.y + (float)v2.y, (float)v1.z + (float)v2.z);
+            return new Vector3(v1.x + v2.x, v1.y + v2.y, v1.z + v2.z);
         }
 
         public static Vector3 operator *(Vector3 v, float f)
         {
-            return new Vector3((float)v.x * f, (float)v.y * f, (float)v.z * f);
+            return new Vector3(v.x * f, v.y * f, v.z * f);
         }
 
         public static Vector3 operator /(Vector3 v, float f)
         {
-            return new Vector3((float)v.x / f, (float)v.y / f, (float)v.z / f);
+            return new Vector3(v.x / f, v.y / f, v.z / f);
         }
 
         public static float dotProduct(Vector3 v1, Vector3 v2)
@@ -226,17 +226,17 @@ namespace SharpValviNor
 
         public static Vector4 operator *(Vector4 v, float f)
         {
-            return new Vector4((float)v.x * f, (float)v.y * f, (float)v.z * f, (float)v.w * f);
+            return new Vector4(v.x * f, v.y * f, v.z * f, v.w * f);
         }
 
         public static Vector4 operator /(Vector4 v, float f)
         {
-            return new Vector4((float)v.x / f, (float)v.y / f, (float)v.z / f, (float)v.w / f);
+            return new Vector4(v.x / f, v.y / f, v.z / f, v.w / f);
         }
 
         public static Vector4 operator +(Vector4 v, Vector4 v2)
         {
-            return new Vector4((float)v.x + (float)v2.x, (float)v.y + (float)v2.y, (float)v.z + (float)v2.z, (float)v.w + (float)v2.w);
+            return new Vector4(v.x + v2.x, v.y + v2.y, v.z + v2.z, v.w + v2.w);
         }
 
         public static Vector4 operator -(Vector4 v)
@@ -246,7 +246,7 @@ namespace SharpValviNor
 
         public static Vector4 operator -(Vector4 v, Vector4 v2)
         {
-            return new Vector4((float)v.x - (float)v2.x, (float)v.y - (float)v2.y, (float)v.z - (float)v2.z, (float)v.w - (float)v2.w);
+            return new Vector4(v.x - v2.x, v.y - v2.y, v.z - v2.z, v.w - v2.w);
         }
 
         public Vector3 getXYZ()
@@ -278,7 +278,7 @@ namespace SharpValviNor
 
         public static Vector2 operator +(Vector2 v, Vector2 v2)
         {
-            return new Vector2((float)v.x + (float)v2.x, (float)v.y + (float)v2.y);
+            return new Vector2(v.x + v2.x, v.y + v2.y);
         }
 
         public static Vector2 operator -(Vector2 v)
@@ -288,17 +288,17 @@ namespace SharpValviNor
 
         public static Vector2 operator -(Vector2 v, Vector2 v2)
         {
-            return new Vector2((float)v.x - (float)v2.x, (float)v.y - (float)v2.y);
+            return new Vector2(v.x - v2.x, v.y - v2.y);
         }
 
         public static Vector2 operator /(Vector2 v, float f)
         {
-            return new Vector2((float)v.x / f, (float)v.y / f);
+            return new Vector2(v.x / f, v.y / f);
         }
 
         public static Vector2 operator *(Vector2 v, float f)
         {
-            return new Vector2((float)v.x * f, (float)v.y * f);
+            return new Vector2(v.x * f, v.y * f);
         }
     }
 

@@ -47,20 +47,17 @@ namespace SharpValviNor
 
 		public void setSize(Vector3 v)
 		{
-			Vector3 half = v * 0.5f;
-			hsize = half;
+			hsize = v * 0.5f;
 		}
 
 		public Vector3 getMin()
 		{
-			Vector3 v = -hsize;
-			return center + v;
+			return center - hsize;
 		}
 
 		public Vector3 getMax()
 		{
-			Vector3 v = hsize;
-			return center + v;
+			return center + hsize;
 		}
 
 		public float getVolume()
@@ -74,8 +71,7 @@ namespace SharpValviNor
 		/// </summary>
 		public void inflate(float v)
 		{
-			Vector3 delta = new Vector3(v);
-			hsize = hsize + delta;
+			hsize = hsize + new Vector3(v);
 		}
 
 		/// <summary>
@@ -83,8 +79,7 @@ namespace SharpValviNor
 		/// </summary>
 		public void inflateRate(float r)
 		{
-			Vector3 v = hsize * r;
-			hsize = v;
+			hsize = hsize * r;
 		}
 
 		/// <summary>
@@ -97,16 +92,7 @@ namespace SharpValviNor
 			Vector3 max = this.getMax();
 			Vector3 otherMin = p.getMin();
 			Vector3 otherMax = p.getMax();
-			int result;
-			if (min.x <= otherMax.x && max.x >= otherMin.x && min.y <= otherMax.y && max.y >= otherMin.y && min.z <= otherMax.z && max.z >= otherMin.z)
-			{
-				result = 1;
-			}
-			else
-			{
-				result = 0;
-			}
-			return result != 0;
+			return min.x <= otherMax.x && max.x >= otherMin.x && min.y <= otherMax.y && max.y >= otherMin.y && min.z <= otherMax.z && max.z >= otherMin.z;
 		}
 
 		/// <summary>
@@ -209,25 +195,17 @@ namespace SharpValviNor
 			float minZ = min.z;
 			float minY = min.y;
 			float minX = min.x;
-			Vector3 corner0 = new Vector3(minX, minY, minZ);
-			corners[0] = corner0;
+			corners[0] = new Vector3(minX, minY, minZ);
 			float maxX = max.x;
-			Vector3 corner1 = new Vector3(maxX, minY, minZ);
-			corners[1] = corner1;
+			corners[1] = new Vector3(maxX, minY, minZ);
 			float maxZ = max.z;
-			Vector3 corner2 = new Vector3(minX, minY, maxZ);
-			corners[2] = corner2;
-			Vector3 corner3 = new Vector3(maxX, minY, maxZ);
-			corners[3] = corner3;
+			corners[2] = new Vector3(minX, minY, maxZ);
+			corners[3] = new Vector3(maxX, minY, maxZ);
 			float maxY = max.y;
-			Vector3 corner4 = new Vector3(minX, maxY, minZ);
-			corners[4] = corner4;
-			Vector3 corner5 = new Vector3(maxX, maxY, minZ);
-			corners[5] = corner5;
-			Vector3 corner6 = new Vector3(minX, maxY, maxZ);
-			corners[6] = corner6;
-			Vector3 corner7 = new Vector3(maxX, maxY, maxZ);
-			corners[7] = corner7;
+			corners[4] = new Vector3(minX, maxY, minZ);
+			corners[5] = new Vector3(maxX, maxY, minZ);
+			corners[6] = new Vector3(minX, maxY, maxZ);
+			corners[7] = new Vector3(maxX, maxY, maxZ);
 			bool front = false;
 			bool back = false;
 			int index = 0;
@@ -332,16 +310,9 @@ namespace SharpValviNor
 		/// </summary>
 		private void construct(Vector3 min, Vector3 max)
 		{
-			Vector3 negMin = -min;
-			Vector3 half = (max + negMin) * 0.5f;
-			hsize = half;
-			Vector3 mid = min + hsize;
-			center = mid;
-			float hz = hsize.z;
-			float hy = hsize.y;
-			float hx = hsize.x;
-			Vector3 absSize = new Vector3((float)Math.Abs((double)hx), (float)Math.Abs((double)hy), (float)Math.Abs((double)hz));
-			hsize = absSize;
+			hsize = (max - min) * 0.5f;
+			center = min + hsize;
+			hsize = new Vector3(Math.Abs(hsize.x), Math.Abs(hsize.y), Math.Abs(hsize.z));
 		}
 	}
 }

@@ -21,8 +21,7 @@ namespace SharpValviNor
 			result.y = 0f;
 			result.x = 0f;
 			result.w = 1f;
-			Quat result2 = result;
-			return result2;
+			return result;
 		}
 
 		public Quat(float x, float y, float z, float w)
