@@ -10,9 +10,7 @@ namespace SharpEvleZo
         )
         {
             // true selects Japanese, false English; no other language can be set here.
-            int d = (flg) ? (int)evleZo.Locale.LANGUAGEID.JAPANESE : (int)evleZo.Locale.LANGUAGEID.ENGLISH;
-            evleZo.Locale.LANGUAGEID eId = (evleZo.Locale.LANGUAGEID)d;
-            evleZo.Locale.setLanguage(eId);
+            evleZo.Locale.setLanguage(flg ? evleZo.Locale.LANGUAGEID.JAPANESE : evleZo.Locale.LANGUAGEID.ENGLISH);
         }
     }
 }

@@ -13,9 +13,9 @@ namespace SharpEvleZo
         string name, Color color
         )
         {
-            sbyte* bstr = (sbyte*)((void*)Marshal.StringToHGlobalAnsi(name));
+            sbyte* bstr = (sbyte*)Marshal.StringToHGlobalAnsi(name);
             void* p = evleZo.PerformanceMeter.begin(bstr, (uint)color.ToArgb());
-            Marshal.FreeHGlobal((IntPtr)((void*)bstr));
+            Marshal.FreeHGlobal((IntPtr)bstr);
             return new IntPtr(p);
         }
     }

@@ -18,9 +18,7 @@ namespace SharpEvleZo
             /// </summary>
             public AutoPeriod(string name)
             {
-                IntPtr ptr;
-                ptr = PerformanceMeter.begin(name, Color.Red);
-                this.ptr = ptr;
+                this.ptr = PerformanceMeter.begin(name, Color.Red);
             }
 
             void destruct()

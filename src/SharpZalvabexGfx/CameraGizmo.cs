@@ -24,11 +24,11 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		private unsafe void destruct()
 		{
-			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
+			zalvabexGfx.CameraGizmo* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexGfx_CameraGizmo_dtor(ptr);
-				Module1.zalvabexGfx_CameraGizmo_delete((void*)ptr);
+				Module1.zalvabexGfx_CameraGizmo_delete(ptr);
 				obj = null;
 			}
 			GC.KeepAlive(this);
@@ -39,7 +39,7 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe void select([MarshalAs(UnmanagedType.U1)] bool flg)
 		{
-			zalvabexGfx.CameraGizmo* ptr = (zalvabexGfx.CameraGizmo*)obj;
+			zalvabexGfx.CameraGizmo* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexGfx_CameraGizmo_select(ptr, flg);

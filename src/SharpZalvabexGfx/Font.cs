@@ -24,7 +24,7 @@ namespace SharpZalvabexGfx
                 Module1.releaseGfxObject((zalvabexGfx.GfxObject*)obj);
                 if (m_buffer != null)
                 {
-                    Module1.freeMemory((void*)m_buffer);
+                    Module1.freeMemory(m_buffer);
                 }
                 zalvabexIO.StreamBase* t2 = m_stream;
                 if (t2 != null)

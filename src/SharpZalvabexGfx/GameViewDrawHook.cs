@@ -22,9 +22,7 @@ namespace SharpZalvabexGfx
 		public unsafe static void call(void* obj, zalvabexGfx.GameViewDrawCommandBuffer* icb, zalvabexGfx.GameViewDrawHookPoint point)
 		{
 			InternalCommandBuffer internalCommandBuffer;
-			IntPtr value = new IntPtr(obj);
-			GCHandle gCHandle = GCHandle.FromIntPtr(value);
-			GameViewDrawHook gameViewDrawHook = (GameViewDrawHook)gCHandle.Target;
+			GameViewDrawHook gameViewDrawHook = (GameViewDrawHook)GCHandle.FromIntPtr(new IntPtr(obj)).Target;
 			internalCommandBuffer = new InternalCommandBuffer();
 			gameViewDrawHook.gameviewHookDraw(internalCommandBuffer, (GameViewDrawHookPoint)point);
 			// The commands recorded by the override are handed to the native buffer before the
@@ -32,7 +30,7 @@ namespace SharpZalvabexGfx
 			Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_execBuffer(icb, Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_getCommandList(internalCommandBuffer._obj));
 			if (internalCommandBuffer != null)
 			{
-				((IDisposable)internalCommandBuffer).Dispose();
+				internalCommandBuffer.Dispose();
 			}
 		}
 	}

@@ -33,7 +33,7 @@ public class GeometryInstance : IDisposable {
 				zalvabexGfx.GeometryInstance* p_tmp_1=_tmp;
 	Module1.zalvabexGfx_GeometryInstance_release(p_tmp_1);
 
-	Module1.zalvabexGfx_GeometryInstance_delete((void*)p_tmp_1);
+	Module1.zalvabexGfx_GeometryInstance_delete(p_tmp_1);
 obj=null;
 			}
 		}

@@ -20,7 +20,7 @@ public class ICBMaterial : IDisposable {
 	/// </summary>
 	private unsafe void internalDispose() {
 
-		Module1.SharpZalvabexMemory_baseFree((void*)_materialUniform);
+		Module1.SharpZalvabexMemory_baseFree(_materialUniform);
 		_materialUniform=null;
 		GC.KeepAlive(this);
 	}

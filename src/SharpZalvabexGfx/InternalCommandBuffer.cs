@@ -9,7 +9,7 @@ public partial class InternalCommandBuffer : IDisposable {
 	private void internalDispose() {
 
 		// Deletes the native buffer and clears _obj, so a second Dispose deletes nothing.
-		Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_delete((void*)_obj);
+		Module1.SharpZalvabexGfxPublic_GameViewDrawCommandBuffer_delete(_obj);
 		_obj=null;
 		GC.KeepAlive(this);
 	}

@@ -22,20 +22,20 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe LegacyParticleDef getFirstChild()
 		{
-			object obj;
-			zalvabexGfx.LegacyParticleDef* ptr = (zalvabexGfx.LegacyParticleDef*)_def;
+			LegacyParticleDef result;
+			zalvabexGfx.LegacyParticleDef* ptr = _def;
 			Hierarchy* node = Module1.evleZo_Hierarchy_getFirstChild((Hierarchy*)ptr);
 			if (node == null)
 			{
-				obj = null;
+				result = null;
 			}
 			else
 			{
 				GC.KeepAlive(this);
-				obj = (object)new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)node);
+				result = new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)node);
 			}
 			GC.KeepAlive(this);
-			return (LegacyParticleDef)obj;
+			return result;
 		}
 
 		/// <summary>
@@ -43,20 +43,20 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe LegacyParticleDef getNextSibling()
 		{
-			object obj;
-			zalvabexGfx.LegacyParticleDef* ptr = (zalvabexGfx.LegacyParticleDef*)_def;
+			LegacyParticleDef result;
+			zalvabexGfx.LegacyParticleDef* ptr = _def;
 			Hierarchy* node = Module1.evleZo_Hierarchy_getNextSibling((Hierarchy*)ptr);
 			if (node == null)
 			{
-				obj = null;
+				result = null;
 			}
 			else
 			{
 				GC.KeepAlive(this);
-				obj = (object)new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)node);
+				result = new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)node);
 			}
 			GC.KeepAlive(this);
-			return (LegacyParticleDef)obj;
+			return result;
 		}
 	}
 }

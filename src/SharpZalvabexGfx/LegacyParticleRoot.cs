@@ -19,7 +19,7 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe LegacyParticleDef getFirstDef()
 		{
-			LegacyParticleDef result = new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)Module1.evleZo_Hierarchy_getFirstChild((Hierarchy*)(zalvabexGfx.LegacyParticleRoot*)_root));
+			LegacyParticleDef result = new LegacyParticleDef((zalvabexGfx.LegacyParticleDef*)Module1.evleZo_Hierarchy_getFirstChild((Hierarchy*)_root));
 			GC.KeepAlive(this);
 			return result;
 		}

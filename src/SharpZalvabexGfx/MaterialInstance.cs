@@ -30,7 +30,7 @@ public class MaterialInstance : IDisposable {
 			} else {
 				obj=null;
 			}
-		}catch{Module1.zalvabexGfx_MaterialInstance_delete((void*)allocptr);
+		}catch{Module1.zalvabexGfx_MaterialInstance_delete(allocptr);
 		throw;}
 		GC.KeepAlive(this);
 	}
@@ -47,7 +47,7 @@ public class MaterialInstance : IDisposable {
 				zalvabexGfx.MaterialInstance* p_tmp_1=_tmp;
 	Module1.zalvabexGfx_MaterialInstance_release(p_tmp_1);
 
-	Module1.zalvabexGfx_MaterialInstance_delete((void*)p_tmp_1);
+	Module1.zalvabexGfx_MaterialInstance_delete(p_tmp_1);
 }
 		}
 		obj=null;

@@ -22,21 +22,21 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe NodeInstance getParent()
 		{
-			object obj;
+			NodeInstance result;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
 			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getParent(node);
 			if (ptr == null)
 			{
-				obj = null;
+				result = null;
 			}
 			else
 			{
 				// Keeps this object reachable until the native call has finished with its pointer.
 				GC.KeepAlive(this);
-				obj = (object)new NodeInstance((void*)ptr);
+				result = new NodeInstance(ptr);
 			}
 			GC.KeepAlive(this);
-			return (NodeInstance)obj;
+			return result;
 		}
 
 		/// <summary>
@@ -45,20 +45,20 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe NodeInstance getFirstChild()
 		{
-			object obj;
+			NodeInstance result;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
 			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getFirstChild(node);
 			if (ptr == null)
 			{
-				obj = null;
+				result = null;
 			}
 			else
 			{
 				GC.KeepAlive(this);
-				obj = (object)new NodeInstance((void*)ptr);
+				result = new NodeInstance(ptr);
 			}
 			GC.KeepAlive(this);
-			return (NodeInstance)obj;
+			return result;
 		}
 
 		/// <summary>
@@ -66,20 +66,20 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		public unsafe NodeInstance getNextSibling()
 		{
-			object obj;
+			NodeInstance result;
 			zalvabexGfx.NodeInstance* node = (zalvabexGfx.NodeInstance*)native;
 			zalvabexGfx.NodeInstance* ptr = Module1.zalvabexGfx_NodeInstance_getNextSibling(node);
 			if (ptr == null)
 			{
-				obj = null;
+				result = null;
 			}
 			else
 			{
 				GC.KeepAlive(this);
-				obj = (object)new NodeInstance((void*)ptr);
+				result = new NodeInstance(ptr);
 			}
 			GC.KeepAlive(this);
-			return (NodeInstance)obj;
+			return result;
 		}
 	}
 }

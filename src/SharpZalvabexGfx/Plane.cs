@@ -12,7 +12,7 @@ namespace SharpZalvabexGfx
 		/// </summary>
 		private unsafe void destruct()
 		{
-			zalvabexGfx.Primitive* ptr = (zalvabexGfx.Primitive*)obj;
+			zalvabexGfx.Primitive* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.releaseGfxObject((GfxObject*)ptr);

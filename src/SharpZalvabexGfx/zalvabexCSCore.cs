@@ -134,7 +134,7 @@ namespace SharpZalvabexGfx
 		{
 			// vd is always allocated by the constructor, so it is freed without a null check. The
 			// 20-byte size must match that allocation.
-			SharpZalvabexCore.NativeModule.delete((void*)this.vd, 20u);
+			SharpZalvabexCore.NativeModule.delete(this.vd, 20u);
 			zalvabexGfx.VertexBuffer* vertexBuffer = this.vbo;
 			if (vertexBuffer != null)
 			{
@@ -259,31 +259,31 @@ namespace SharpZalvabexGfx
 		{
 			// The name is copied to an ANSI buffer that lives only for this call. The native side
 			// cannot keep the pointer.
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			SharpZalvabexCore.NativeModule.ModelInstanceAddMotion(this.obj, bstr, motion.obj, start, end, loop);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 		}
 
 		public unsafe void addMotion(string name, SharpZalvabexGfx.ModelData motion, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool loop)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			SharpZalvabexCore.NativeModule.ModelInstanceAddMotion(this.obj, bstr, motion.obj, loop);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 		}
 
 		public unsafe void playMotion(string name, float blendTime)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			SharpZalvabexCore.NativeModule.ModelInstancePlayMotion(this.obj, bstr, blendTime, 1f);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool containsMotion(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			bool result = SharpZalvabexCore.NativeModule.ModelInstanceContainsMotion(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
@@ -332,17 +332,8 @@ namespace SharpZalvabexGfx
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool isAvailable()
 		{
-			int num2;
 			// obj is null when native creation failed.
-			if ((nint)this.obj == 0)
-			{
-				num2 = 0;
-			}
-			else
-			{
-				num2 = 1;
-			}
-			return (byte)num2 != 0;
+			return this.obj != null;
 		}
 
 		public unsafe new void Release()
@@ -545,18 +536,9 @@ namespace SharpZalvabexGfx
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe static bool isSameScene(SharpZalvabexGfx.Render s1, SharpZalvabexGfx.Render s2)
 		{
-			int num;
 			// Compares the native viewports, not the wrappers. Two wrappers made from the same
 			// viewport are equal.
-			if ((nint)s1.obj == (nint)s2.obj)
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			return (byte)num != 0;
+			return s1.obj == s2.obj;
 		}
 
 	}
@@ -610,7 +592,7 @@ namespace SharpZalvabexGfx
 				// this method still owns the raw block and must free it.
 				if (!flag)
 				{
-					SharpZalvabexCore.NativeModule.delete((void*)ptr, 20u);
+					SharpZalvabexCore.NativeModule.delete(ptr, 20u);
 				}
 			}
 			this.obj = obj;
@@ -638,7 +620,7 @@ namespace SharpZalvabexGfx
 			if (obj != null)
 			{
 				SharpZalvabexCore.NativeModule.ParticleInstanceDestruct(obj);
-				SharpZalvabexCore.NativeModule.delete((void*)obj, 20u);
+				SharpZalvabexCore.NativeModule.delete(obj, 20u);
 			}
 		}
 
@@ -654,7 +636,7 @@ namespace SharpZalvabexGfx
 		public unsafe bool isEndPlaying()
 		{
 			// Ending is defined as not playing, so it is also true before playback starts.
-			return (byte)((!SharpZalvabexCore.NativeModule.ParticleInstanceIsPlaying(this.obj)) ? 1 : 0) != 0;
+			return !SharpZalvabexCore.NativeModule.ParticleInstanceIsPlaying(this.obj);
 		}
 
 	}
@@ -673,61 +655,61 @@ namespace SharpZalvabexIO
 
 		public unsafe void addInput(string name, int deviceId, SharpZalvabexIO.INPUTID inputId, float threshold)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			// deviceId and inputId cross as unsigned, so negative values wrap.
 			SharpZalvabexCore.NativeModule.ControllerAddInput(this.obj, bstr, (uint)deviceId, (uint)inputId, threshold);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 		}
 
 		public unsafe float getValue(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			float result = SharpZalvabexCore.NativeModule.ControllerGetValue(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
 		public unsafe float getOldValue(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			float result = SharpZalvabexCore.NativeModule.ControllerGetOldValue(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool isDown(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			bool result = SharpZalvabexCore.NativeModule.ControllerIsDown(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool isUp(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			bool result = SharpZalvabexCore.NativeModule.ControllerIsUp(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool isHold(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			bool result = SharpZalvabexCore.NativeModule.ControllerIsHold(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool isRelease(string name)
 		{
-			sbyte* bstr = (sbyte*)((void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name));
+			sbyte* bstr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
 			bool result = SharpZalvabexCore.NativeModule.ControllerIsRelease(this.obj, bstr);
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)((void*)bstr));
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)bstr);
 			return result;
 		}
 

@@ -17,7 +17,7 @@ namespace SharpZalvabexPhysics
 		/// </summary>
 		public unsafe void setNotifyTarget(PhysicsNotifyTarget tgt)
 		{
-			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
+			zalvabexPhysics.PhysicsNode* ptr = obj;
 			if (ptr != null)
 			{
 				if (tgt != null)
@@ -31,7 +31,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void setFellowId(int id)
 		{
-			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
+			zalvabexPhysics.PhysicsNode* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsNode_setFellowId(ptr, id);
@@ -41,7 +41,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void setIgnoreFromRaycast([MarshalAs(UnmanagedType.U1)] bool f)
 		{
-			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
+			zalvabexPhysics.PhysicsNode* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsNode_setIgnoreFromRaycast(ptr, f);
@@ -54,7 +54,7 @@ namespace SharpZalvabexPhysics
 		/// </summary>
 		public unsafe PhysicsBase getPhysicsBase()
 		{
-			zalvabexPhysics.PhysicsNode* ptr = (zalvabexPhysics.PhysicsNode*)obj;
+			zalvabexPhysics.PhysicsNode* ptr = obj;
 			zalvabexPhysics.PhysicsBase* value = Module1.zalvabexPhysics_PhysicsNode_getPhysicsBase(ptr);
 			PhysicsBase result = new PhysicsBase(value);
 			GC.KeepAlive(this);

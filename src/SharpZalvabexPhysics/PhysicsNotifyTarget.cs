@@ -18,8 +18,7 @@ namespace SharpZalvabexPhysics
 		/// </summary>
 		public unsafe PhysicsNotifyTarget()
 		{
-			GCHandle gcHandle = GCHandle.Alloc(this);
-			handle = gcHandle;
+			handle = GCHandle.Alloc(this);
 			// The 16-byte allocation must match the size of the native target. If it fails,
 			// nativetgt stays null.
 			NativePhysicsNotifyTarget* ptr = (NativePhysicsNotifyTarget*)Module1.malloc(16uL);
@@ -27,8 +26,7 @@ namespace SharpZalvabexPhysics
 			{
 				if (ptr != null)
 				{
-					NativePhysicsNotifyTarget* created = Module1.constructPhysicsNotifyTarget(ptr, handle);
-					nativetgt = created;
+					nativetgt = Module1.constructPhysicsNotifyTarget(ptr, handle);
 				}
 				else
 				{
@@ -39,7 +37,7 @@ namespace SharpZalvabexPhysics
 			{
 				// If the native constructor throws, the raw memory is released through the unwind
 				// deleter before the exception is rethrown.
-				Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.deletePhysicsNotifyTarget), (void*)ptr);
+				Module1.___CxxCallUnwindDelDtor(&Module1.deletePhysicsNotifyTarget, ptr);
 				throw;
 			}
 			GC.KeepAlive(this);

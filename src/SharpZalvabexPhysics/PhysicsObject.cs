@@ -29,7 +29,7 @@ namespace SharpZalvabexPhysics
 		/// </summary>
 		private unsafe void destruct()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null && ownptr)
 			{
 				Module1.releaseGfxObject((GfxObject*)ptr);
@@ -40,7 +40,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void clearPhysics()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsObject_clearPhysics(ptr);
@@ -50,7 +50,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void setFellowId(int id)
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsObject_setFellowId(ptr, id);
@@ -60,7 +60,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void resetRigidBodyPosition()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsObject_resetRigidBodyPosition(ptr);
@@ -74,7 +74,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void enable()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsObject_enable(ptr);
@@ -84,7 +84,7 @@ namespace SharpZalvabexPhysics
 
 		public unsafe void disable()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			if (ptr != null)
 			{
 				Module1.zalvabexPhysics_PhysicsObject_disable(ptr);
@@ -98,7 +98,7 @@ namespace SharpZalvabexPhysics
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool isEnabled()
 		{
-			zalvabexPhysics.PhysicsObject* ptr = (zalvabexPhysics.PhysicsObject*)obj;
+			zalvabexPhysics.PhysicsObject* ptr = obj;
 			bool result;
 			if (ptr == null)
 			{
