@@ -30,10 +30,9 @@ public class GeometryInstance : IDisposable {
 		if(ownptr) {
 			zalvabexGfx.GeometryInstance* _tmp=obj;
 			if(_tmp!=null) {
-				zalvabexGfx.GeometryInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_GeometryInstance_release(p_tmp_1);
+				Module1.zalvabexGfx_GeometryInstance_release(_tmp);
 
-	Module1.zalvabexGfx_GeometryInstance_delete(p_tmp_1);
+				Module1.zalvabexGfx_GeometryInstance_delete(_tmp);
 obj=null;
 			}
 		}
@@ -47,8 +46,7 @@ obj=null;
 	public void setDisplayID(uint id) {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstanceBase* p_tmp_1=(zalvabexGfx.GeometryInstanceBase*)_tmp;
-	Module1.zalvabexGfx_GeometryInstanceBase_setDisplayID(p_tmp_1,id);
+			Module1.zalvabexGfx_GeometryInstanceBase_setDisplayID((zalvabexGfx.GeometryInstanceBase*)_tmp,id);
 
 		}
 		GC.KeepAlive(this);
@@ -56,8 +54,7 @@ obj=null;
 	public void setPickupID(ushort id) {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstanceBase* p_tmp_1=(zalvabexGfx.GeometryInstanceBase*)_tmp;
-	Module1.zalvabexGfx_GeometryInstanceBase_setPickupID(p_tmp_1,id);
+			Module1.zalvabexGfx_GeometryInstanceBase_setPickupID((zalvabexGfx.GeometryInstanceBase*)_tmp,id);
 
 		}
 		GC.KeepAlive(this);
@@ -66,8 +63,7 @@ obj=null;
 	public void setVisibility(bool flg) {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstanceBase* p_tmp_1=(zalvabexGfx.GeometryInstanceBase*)_tmp;
-	Module1.zalvabexGfx_GeometryInstanceBase_setVisibility(p_tmp_1,flg);
+			Module1.zalvabexGfx_GeometryInstanceBase_setVisibility((zalvabexGfx.GeometryInstanceBase*)_tmp,flg);
 
 		}
 		GC.KeepAlive(this);
@@ -76,8 +72,7 @@ obj=null;
 	public void stopPickup(bool flg) {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstanceBase* p_tmp_1=(zalvabexGfx.GeometryInstanceBase*)_tmp;
-	Module1.zalvabexGfx_GeometryInstanceBase_stopPickup(p_tmp_1,flg);
+			Module1.zalvabexGfx_GeometryInstanceBase_stopPickup((zalvabexGfx.GeometryInstanceBase*)_tmp,flg);
 
 		}
 		GC.KeepAlive(this);
@@ -89,8 +84,7 @@ obj=null;
 	public void useVAO(bool flg) {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_GeometryInstance_useVAO(p_tmp_1,flg);
+			Module1.zalvabexGfx_GeometryInstance_useVAO(_tmp,flg);
 
 		}
 		GC.KeepAlive(this);
@@ -99,8 +93,7 @@ obj=null;
 	public void invaidateVAO() {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_GeometryInstance_invalidateVAO(p_tmp_1);
+			Module1.zalvabexGfx_GeometryInstance_invalidateVAO(_tmp);
 
 		}
 		GC.KeepAlive(this);
@@ -109,8 +102,7 @@ obj=null;
 	public void boundaryInvalidate() {
 		zalvabexGfx.GeometryInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GeometryInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_GeometryInstance_boundaryInvalidate(p_tmp_1);
+			Module1.zalvabexGfx_GeometryInstance_boundaryInvalidate(_tmp);
 
 		}
 		GC.KeepAlive(this);

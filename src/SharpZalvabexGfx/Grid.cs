@@ -11,8 +11,7 @@ public class Grid : Primitive, IDisposable {
 
 		zalvabexGfx.Primitive* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GfxObject* p_tmp_1=(zalvabexGfx.GfxObject*)_tmp;
-	Module1.zalvabexGfx_GfxObject_removeRef(p_tmp_1);
+			Module1.zalvabexGfx_GfxObject_removeRef((zalvabexGfx.GfxObject*)_tmp);
 obj=null;
 		}
 		GC.KeepAlive(this);
@@ -24,8 +23,7 @@ obj=null;
 	public void setCount(uint hcount,uint vcount) {
 		zalvabexGfx.Primitive* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Grid* p_tmp_1=(zalvabexGfx.Grid*)_tmp;
-	Module1.zalvabexGfx_Grid_setCount(p_tmp_1,hcount,vcount);
+			Module1.zalvabexGfx_Grid_setCount((zalvabexGfx.Grid*)_tmp,hcount,vcount);
 
 		}
 		GC.KeepAlive(this);

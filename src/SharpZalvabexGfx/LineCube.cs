@@ -11,8 +11,7 @@ public class LineCube : Primitive, IDisposable {
 
 		zalvabexGfx.Primitive* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GfxObject* p_tmp_1=(zalvabexGfx.GfxObject*)_tmp;
-	Module1.zalvabexGfx_GfxObject_removeRef(p_tmp_1);
+			Module1.zalvabexGfx_GfxObject_removeRef((zalvabexGfx.GfxObject*)_tmp);
 obj=null;
 		}
 		GC.KeepAlive(this);

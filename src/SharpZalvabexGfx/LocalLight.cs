@@ -18,8 +18,7 @@ public class LocalLight : IDisposable {
 
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.GfxObject* p_tmp_1=(zalvabexGfx.GfxObject*)_tmp;
-	Module1.zalvabexGfx_GfxObject_removeRef(p_tmp_1);
+			Module1.zalvabexGfx_GfxObject_removeRef((zalvabexGfx.GfxObject*)_tmp);
 obj=null;
 		}
 		GC.KeepAlive(this);
@@ -31,8 +30,7 @@ obj=null;
 	public void setType(bool isPoint) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setType(p_tmp_1,isPoint);
+			Module1.zalvabexGfx_LocalLight_setType(_tmp,isPoint);
 
 		}
 		GC.KeepAlive(this);
@@ -43,8 +41,7 @@ obj=null;
 	public void setColor(byte r,byte g,byte b) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setColor(p_tmp_1,r,g,b);
+			Module1.zalvabexGfx_LocalLight_setColor(_tmp,r,g,b);
 
 		}
 		GC.KeepAlive(this);
@@ -52,8 +49,7 @@ obj=null;
 	public void setIntensity(float i) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setIntensity(p_tmp_1,i);
+			Module1.zalvabexGfx_LocalLight_setIntensity(_tmp,i);
 
 		}
 		GC.KeepAlive(this);
@@ -61,8 +57,7 @@ obj=null;
 	public void setAngle(float inner,float outer) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setAngle(p_tmp_1,inner,outer);
+			Module1.zalvabexGfx_LocalLight_setAngle(_tmp,inner,outer);
 
 		}
 		GC.KeepAlive(this);
@@ -70,8 +65,7 @@ obj=null;
 	public void setRadius(float radius) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setRadius(p_tmp_1,radius);
+			Module1.zalvabexGfx_LocalLight_setRadius(_tmp,radius);
 
 		}
 		GC.KeepAlive(this);
@@ -79,8 +73,7 @@ obj=null;
 	public void setPickupID(ushort id) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setPickupID(p_tmp_1,id);
+			Module1.zalvabexGfx_LocalLight_setPickupID(_tmp,id);
 
 		}
 		GC.KeepAlive(this);
@@ -89,8 +82,7 @@ obj=null;
 	public void stopPickup(bool flg) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_stopPickup(p_tmp_1,flg);
+			Module1.zalvabexGfx_LocalLight_stopPickup(_tmp,flg);
 
 		}
 		GC.KeepAlive(this);
@@ -99,8 +91,7 @@ obj=null;
 	public void setSpecularScale(float v) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_setSpecularScale(p_tmp_1,v);
+			Module1.zalvabexGfx_LocalLight_setSpecularScale(_tmp,v);
 
 		}
 		GC.KeepAlive(this);
@@ -109,8 +100,7 @@ obj=null;
 	public void select(bool flg) {
 		zalvabexGfx.LocalLight* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.LocalLight* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_LocalLight_select(p_tmp_1,flg);
+			Module1.zalvabexGfx_LocalLight_select(_tmp,flg);
 
 		}
 		GC.KeepAlive(this);

@@ -19,8 +19,7 @@ public class Manipulator {
 	public void begin(float x,float y,ushort forceId) {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_begin(p_tmp_1,x,y,forceId);
+			Module1.zalvabexGfx_Manipulator_begin(_tmp,x,y,forceId);
 
 		}
 		GC.KeepAlive(this);
@@ -28,8 +27,7 @@ public class Manipulator {
 	public void end() {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_end(p_tmp_1);
+			Module1.zalvabexGfx_Manipulator_end(_tmp);
 
 		}
 		GC.KeepAlive(this);
@@ -40,8 +38,7 @@ public class Manipulator {
 	public void hilight(int pickupid) {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_hilight(p_tmp_1,pickupid);
+			Module1.zalvabexGfx_Manipulator_hilight(_tmp,pickupid);
 
 		}
 		GC.KeepAlive(this);
@@ -49,8 +46,7 @@ public class Manipulator {
 	public void setScalePerWidth(bool up) {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_setScalePerWidth(p_tmp_1,up);
+			Module1.zalvabexGfx_Manipulator_setScalePerWidth(_tmp,up);
 
 		}
 		GC.KeepAlive(this);
@@ -58,8 +54,7 @@ public class Manipulator {
 	public void hide() {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_hide(p_tmp_1);
+			Module1.zalvabexGfx_Manipulator_hide(_tmp);
 
 		}
 		GC.KeepAlive(this);
@@ -68,8 +63,7 @@ public class Manipulator {
 	public void setVisibility(bool visibility) {
 		zalvabexGfx.Manipulator* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.Manipulator* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_Manipulator_setVisibility(p_tmp_1,visibility);
+			Module1.zalvabexGfx_Manipulator_setVisibility(_tmp,visibility);
 
 		}
 		GC.KeepAlive(this);

@@ -44,10 +44,9 @@ public class MaterialInstance : IDisposable {
 		if(ownptr) {
 			zalvabexGfx.MaterialInstance* _tmp=obj;
 			if(_tmp!=null) {
-				zalvabexGfx.MaterialInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_MaterialInstance_release(p_tmp_1);
+				Module1.zalvabexGfx_MaterialInstance_release(_tmp);
 
-	Module1.zalvabexGfx_MaterialInstance_delete(p_tmp_1);
+				Module1.zalvabexGfx_MaterialInstance_delete(_tmp);
 }
 		}
 		obj=null;
@@ -61,8 +60,7 @@ public class MaterialInstance : IDisposable {
 	public void updateAnimation(float delta) {
 		zalvabexGfx.MaterialInstance* _tmp=obj;
 		if(_tmp!=null) {
-			zalvabexGfx.MaterialInstance* p_tmp_1=_tmp;
-	Module1.zalvabexGfx_MaterialInstance_updateAnimation(p_tmp_1,delta);
+			Module1.zalvabexGfx_MaterialInstance_updateAnimation(_tmp,delta);
 
 		}
 		GC.KeepAlive(this);
